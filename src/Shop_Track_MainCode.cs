@@ -244,11 +244,11 @@ public class Shop_Track_MainCode : MonoBehaviour {
 				Button_BuyAmmo.SetActive (true);
 
 				Button_BuyAmmo.transform.FindChild ("Text_Price").GetComponent<Text> ().text = "$ " + Shop_MainCode.Dic_Weapon_Exploision ["GiaBangDan_" + NumSTT.ToString ()];
-				// Here the equipped look is applied before Button_Equieq is activated. The result
-				// is the same, because SetActive does not reset the colour or text.
+				//kiem tra su dung thi hien vien xanh len
+				Button_Equieq.SetActive (true);
 				if (Shop_MainCode.Dic_Weapon_Exploision ["Use_" + NumSTT.ToString ()] == "yes") {
 					Button_Equieq.GetComponent<Image> ().color = new Color (1, 1, 1, 1);
-					Button_Equieq.GetComponentInChildren<Text> ().text = "EQUIPeD";
+					Button_Equieq.GetComponentInChildren<Text> ().text = "EQUIPED";
 					this.GetComponent<Animator> ().enabled = true;
 					this.GetComponent<Image> ().sprite = _SpriteBlue;
 				} else {
@@ -257,8 +257,6 @@ public class Shop_Track_MainCode : MonoBehaviour {
 				}
 				TextUnlockAtLevel.SetActive(false);
 
-				//kiem tra su dung thi hien vien xanh len
-				Button_Equieq.SetActive (true);
 				IconGroup.transform.Find ("Image_Lock").GetComponent<Image> ().color = new Color(1,1,1,0);
 				IconGroup.transform.Find ("Text_Ammo").GetComponent<Text> ().text = Shop_MainCode.Dic_Weapon_Exploision ["SoDanHienCo_" + NumSTT.ToString ()];
 			}
