@@ -446,8 +446,8 @@ public class Gameplay_MainCode : MonoBehaviour {
 			
 			if(_timeCanon<=0)
 			{
-				_allowShotGun=true;
-				_timeCanon=float.Parse(Shop_MainCode.Dic_Weapon_Canon["TimeReload_"+(Shop_Track_MainCode.DuocSuDung_Gun-1).ToString()]);
+				_allowShotCanon=true;
+				_timeCanon=float.Parse(Shop_MainCode.Dic_Weapon_Canon["TimeReload_"+(Shop_Track_MainCode.DuocSuDung_Canon-1).ToString()]);
 			}
 		}
 	}
@@ -557,9 +557,7 @@ public class Gameplay_MainCode : MonoBehaviour {
 				if(int.Parse(Shop_MainCode.Dic_Weapon_Canon["SoDanHienCo_" + (Shop_Track_MainCode.DuocSuDung_Canon-1).ToString()])>0)
 				{
 					
-					// This branch checks _allowShotGun rather than _allowShotCanon. The cannon
-					// therefore follows the gun's reload state.
-					if(_allowShotGun==true)
+					if(_allowShotCanon==true)
 					{
 						
 						if(_Bullet_Canon.name=="BulletCanon_3")
