@@ -113,6 +113,7 @@ public class GameplayScene
 		GameObject blast = Engine.Prefab("Explosion_Mine");
 		blast.AddComponent<Collider2D>();
 		blast.AddComponent<Exploistion>();
+		blast.AddComponent<TimeLifeGo>()._timeLife = 0.5f;
 		for (int w = 1; w <= 6; w++)
 		{
 			GameObject zombie = Body(Engine.Prefab("Zombie_" + w), "Zom");
@@ -251,8 +252,9 @@ public class GameplayScene
 		Input.mousePosition = new Vector3((world.x - cam.x) / unit + Screen.width / 2f, (world.y - cam.y) / unit + Screen.height / 2f, 0);
 	}
 
-	/// <summary>One frame, then the contacts physics would report: a zombie reaching the wall, and
-	/// the live shot of the equipped gun or cannon reaching a zombie it crosses.</summary>
+	/// <summary>One frame, then the contacts physics would report: a zombie reaching the wall, the
+	/// live shot of the equipped gun or cannon reaching a zombie it crosses, a mine or its blast
+	/// near a zombie.</summary>
 	public void Step(float seconds = 0.1f)
 	{
 		Engine.Frame(seconds);
@@ -269,6 +271,12 @@ public class GameplayScene
 			if (shot != null && shot.transform.position.x >= at.x - 0.5f && shot.transform.position.x <= at.x + 2
 				&& System.Math.Abs(shot.transform.position.y - at.y) < 1.5f && _hits.Add((z, shot)))
 				z.SendMessage("OnTriggerEnter2D", shot.GetComponent<Collider2D>());
+			foreach (string name in new[] { "Mine(Clone)", "Explosion_Mine(Clone)" })
+			{
+				GameObject mine = GameObject.Find(name);
+				if (z != null && mine != null && Vector2.Distance(at, mine.transform.position) < 1.5f && _hits.Add((z, mine)))
+					z.SendMessage("OnTriggerEnter2D", mine.GetComponent<Collider2D>());
+			}
 		}
 	}
 

@@ -84,4 +84,166 @@ public class GameplayTests
 		Assert.Equal(coins + 4 * 10 + 400, SavedCoins());
 		Assert.Equal("3", Stars(ModuleClass._pathXml_MapLevel_1, 1));
 	}
+
+	[Fact]
+	public void PauseShowsAnAdAndStopsTimeAndZombiesAtTheWallBringDefeat()
+	{
+		Shop_MainCode.Dic_Weapon_Defense["Power_0"] = "20";
+		Engine.Seed(3); // the first zombie reaches the wall 2 s ahead of the next
+		GameplayScene s = Open("World1", 2);
+		s.Step();
+		int ads = GoogleMobileAds.Api.InterstitialAd.ShownCount;
+		s.Buttons.Function_OpenScreen(s.ScreenPause);
+		Assert.Equal(0, Time.timeScale);
+		Assert.Equal(ads + 1, GoogleMobileAds.Api.InterstitialAd.ShownCount);
+		s.Buttons.Function_CloseScreen(s.ScreenPause);
+
+		// Level 2's zombies have 270 - 200 = 70 blood: each blow takes 10 % of it, every 0.7 s.
+		Assert.True(s.Until(() => Defense_MainCode._zombieTouchDefense > 0, 30));
+		Defense_MainCode wall = GameObject.Find("Defense").GetComponent<Defense_MainCode>();
+		s.Step();
+		Assert.Equal(13f, wall._powerStrong);
+		s.Until(() => false, 0.6f);
+		Assert.Equal(13f, wall._powerStrong);
+		s.Until(() => false, 0.3f);
+		Assert.Equal(6f, wall._powerStrong);
+
+		Assert.True(s.Until(() => s.ScreenLose.activeSelf, 3));
+		Assert.Equal(0, Time.timeScale);
+		Assert.Equal("_soundLose", Host.Sound.lastPlayed.name);
+		Assert.Equal("0 /20", Label("TextDefense"));
+		Assert.False(s.ScreenWin.activeSelf);
+	}
+
+	[Fact]
+	public void AHitTakesTheGunsDamageAndAKillDropsACoinThatFliesToTheCounter()
+	{
+		GameplayScene s = Open("World1", 2);
+		Assert.True(s.Until(() => s.Target() != null, 10));
+		GameObject zombie = s.Target();
+		Zombie_mainCode blood = zombie.GetComponent<Zombie_mainCode>();
+		GameObject.Find("Player_Gun").SendMessage("OnMouseDown");
+		Assert.True(Fight(s, () => blood._blood < 70, 5));
+		Assert.Equal(50f, blood._blood);
+		Assert.True(Fight(s, () => zombie == null, 5));
+		Input.SetMouseButton(0, false);
+
+		int coins = Shop_MainCode._CoinOfUser;
+		GameObject coin = GameObject.Find("Coin(Clone)");
+		Assert.Equal(10, coin.GetComponent<Coin_MainCode>()._Coin);
+		Assert.True(s.Until(() => coin == null, 2));
+		Assert.Equal(coins + 10, Shop_MainCode._CoinOfUser);
+		Assert.Equal(coins + 10 - GoogleAdmobMainCode._intRamdomCoin + " $", Label("IconCoin"));
+	}
+
+	[Fact]
+	public void GunAndCannonSpendClipAndStockReloadAndAnEmptyGunFallsBackToTheSidearm()
+	{
+		PlayerPrefs.SetString("unlockTom", ClassEnCryptDecrypt.Funtionc_Encrypt("yes"));
+		PlayerPrefs.SetString("chooseTom", "had");
+		Shop_Track_MainCode.DuocSuDung_Gun = 2;
+		Shop_MainCode.Dic_Weapon_Gun["SoDanHienCo_1"] = "15";
+		Shop_MainCode.Dic_Weapon_Canon["SoDanToiDaTrongBang_0"] = "2";
+		Shop_MainCode.Dic_Weapon_Canon["SoDanHienCo_0"] = "5";
+		GameplayScene s = Open("World1", 2);
+		s.Step();
+		Assert.Equal("12 / 15", Label("IconWeapon"));
+		GameObject.Find("Player_Gun").SendMessage("OnMouseDown");
+		GameplayScene.Aim(new Vector3(5, 0, 0));
+		Input.SetMouseButton(0, true);
+
+		// A clip of 12 from a stock of 15, a 1.4 s reload, the last 3, then the revolver.
+		Assert.True(s.Until(() => Label("IconWeapon") == "0 / 3", 5));
+		s.Until(() => false, 1.2f);
+		Assert.Equal("0 / 3", Label("IconWeapon"));
+		Assert.Equal("_soundNoBullet", Host.Sound.lastPlayed.name);
+		Assert.True(s.Until(() => Label("IconWeapon") == "3 / 3", 0.5f));
+		Assert.True(s.Until(() => Shop_Track_MainCode.DuocSuDung_Gun == 1, 2));
+		Assert.Equal("no", Shop_MainCode.Dic_Weapon_Gun["Use_1"]);
+		Assert.Equal("yes", Shop_MainCode.Dic_Weapon_Gun["Use_0"]);
+		Assert.True(s.Code._sungLuc.activeSelf);
+		Assert.True(s.Until(() => Label("IconWeapon") == "7 / 70", 2));
+
+		// The cannon: clips of 2 from a stock of 5, waiting its own 2 s reload between clips.
+		GameObject.Find("Player_Canon").SendMessage("OnMouseDown");
+		Assert.True(s.Until(() => Label("IconWeapon") == "1", 3));
+		s.Until(() => false, 1.5f);
+		Assert.Equal("1", Label("IconWeapon"));
+		Assert.True(s.Until(() => Label("IconWeapon") == "0", 1));
+		Assert.True(s.Until(() => GameObject.Find("Player_Canon").GetComponent<SpriteRenderer>().color == new Color(0.3f, 0.3f, 0.3f, 1), 1));
+	}
+
+	[Fact]
+	public void ABombFollowsThePathAndLeavesAMineThatBlowsUpUnderAZombie()
+	{
+		PlayerPrefs.SetString("unlockTracy", ClassEnCryptDecrypt.Funtionc_Encrypt("yes"));
+		GameplayScene s = Open("World1", 2);
+		Assert.True(s.Until(() => s.Target() != null && s.Target().transform.position.x < 7, 10));
+		GameObject zombie = s.Target();
+		Vector3 spot = zombie.transform.position + Vector3.left * zombie.GetComponent<Zombie_move>()._speed * 1.2f;
+		GameObject.Find("Player_Exploision").SendMessage("OnMouseDown");
+		GameplayScene.Aim(spot);
+		Input.SetMouseButton(0, true);
+		s.Step();
+		Input.SetMouseButton(0, false);
+		GameObject bomb = GameObject.Find("BulletEx_1(Clone)");
+		Assert.Equal("2", Label("IconWeapon"));
+		float top = -10;
+		Assert.True(s.Until(() => { if (bomb != null) top = Math.Max(top, bomb.transform.position.y); return GameObject.Find("Mine(Clone)") != null; }, 2));
+		Assert.True(top > 2);
+		Assert.Equal((Vector2)spot, (Vector2)GameObject.Find("Mine(Clone)").transform.position);
+		Assert.True(s.Until(() => zombie == null, 2));
+		Assert.Equal("2", Shop_MainCode.Dic_Weapon_Exploision["SoDanHienCo_0"]);
+	}
+
+	[Fact]
+	public void TheGiftGivesBloodAmmoOrCoinsAndComesBackAfterTwentySeconds()
+	{
+		GameplayScene s = Open("World1", 2);
+		s.Step();
+		s.Step();
+		GameObject button = GameObject.Find("Button_Gift");
+		Assert.Equal("", Label("Button_Gift"));
+		Defense_MainCode wall = GameObject.Find("Defense").GetComponent<Defense_MainCode>();
+		wall._powerStrong = 2000;
+		int coins = Shop_MainCode._CoinOfUser;
+
+		s.Code.Function_TouchGift();
+		Assert.False(button.GetComponent<Button>().enabled);
+		Assert.Equal("GiftOff", button.GetComponent<Image>().sprite.name);
+		Assert.False(s.Code._arrowGift.activeSelf);
+		Assert.True(s.Until(() => s.GiftText.activeSelf, 2));
+		int amount = int.Parse(Label("GiftText").Split(' ')[1]);
+		Vector3 at = s.GiftText.transform.position;
+		if (at == GameObject.Find("BloodPoision").transform.position) Assert.Equal(Math.Min(3000, 2000 + amount), wall._powerStrong);
+		else if (at == GameObject.Find("CoinPoision").transform.position) Assert.Equal(coins + amount, Shop_MainCode._CoinOfUser);
+		else Assert.Equal(70 + amount, int.Parse(Shop_MainCode.Dic_Weapon_Gun["SoDanHienCo_0"]));
+		Assert.True(s.Until(() => GameObject.Find("Eff_Gift(Clone)") == null, 2));
+
+		Assert.Equal("18", Label("Button_Gift"));
+		Assert.False(s.Until(() => button.GetComponent<Button>().enabled, 17.5f));
+		Assert.True(s.Until(() => button.GetComponent<Button>().enabled, 1));
+		Assert.True(s.Code._arrowGift.activeSelf);
+		Assert.Equal("GiftOn", button.GetComponent<Image>().sprite.name);
+	}
+
+	[Fact]
+	public void LevelTwentyOneBringsTheBossLastAndItsFallOpensTheNextChapter()
+	{
+		Shop_MainCode.Dic_Weapon_Gun["SatThuong_0"] = "1000";
+		GameplayScene s = Open("World1", 21);
+		s.Step();
+		GameObject.Find("Player_Gun").SendMessage("OnMouseDown");
+		Assert.True(Fight(s, () => s.Zombies.Count == 14, 90));
+		GameObject boss = s.Zombies[13];
+		Assert.Equal("Zombie_Boss_1(Clone)", boss.name);
+		Assert.NotNull(boss.GetComponent<ZombieBoss_maincode>());
+		Assert.Equal(13f, GameObject.Find("Defense").GetComponent<Defense_MainCode>()._zombieBeKilled);
+
+		Assert.True(Fight(s, () => s.ScreenWin.activeSelf, 60));
+		Assert.True(s.Until(() => Time.timeScale == 0, 12));
+		Assert.Equal("open", ClassEnCryptDecrypt.Function_DecryptWithKEY(Save(ModuleClass._pathXml_MapSelection).ChildNodes[1].InnerText, "map1"));
+		Assert.Equal("lock", ClassEnCryptDecrypt.Function_DecryptWithKEY(Save(ModuleClass._pathXml_MapSelection).ChildNodes[2].InnerText, "map2"));
+		Assert.Equal("3", Stars(ModuleClass._pathXml_MapLevel_1, 21));
+	}
 }
