@@ -233,6 +233,7 @@ public class GameplayScene
 		scene.Buttons = codeObject.AddComponent<Gameplay_Button>();
 		scene.Buttons._screenWin = scene.ScreenWin;
 		scene.Buttons._screenLose = scene.ScreenLose;
+		codeObject.AddComponent<Gameplay_UnlockWeaponAndCharacter>();
 		return scene;
 	}
 
