@@ -1,7 +1,5 @@
 // Plain stand-in for Unity's built-in components and assets: the members the scripts in src/ call.
 // Nothing is drawn or heard; each keeps what it was last given, so the host can read it.
-using System.Collections.Generic;
-
 namespace UnityEngine
 {
 	public class AudioClip : Object { }
@@ -10,7 +8,6 @@ namespace UnityEngine
 
 	public class TextAsset : Object
 	{
-		public TextAsset() { }
 		public TextAsset(string text) { this.text = text; }
 		public string text { get; set; }
 	}
@@ -57,9 +54,7 @@ namespace UnityEngine
 
 	public class Animator : Behaviour
 	{
-		readonly Dictionary<string, bool> _bools = new Dictionary<string, bool>();
-		public void SetBool(string name, bool value) { _bools[name] = value; }
-		public bool GetBool(string name) { return _bools.TryGetValue(name, out bool v) && v; }
+		public void SetBool(string name, bool value) { }
 	}
 
 	/// <summary>Plays nothing; keeps the clip it last played, for the host to read.</summary>
@@ -68,11 +63,10 @@ namespace UnityEngine
 		public AudioClip clip { get; set; }
 		public float volume { get; set; } = 1;
 		public bool mute { get; set; }
-		public bool isPlaying { get; private set; }
 		public AudioClip lastPlayed { get; private set; }
 
-		public void Play() { isPlaying = true; lastPlayed = clip; }
-		public void Stop() { isPlaying = false; }
+		public void Play() { lastPlayed = clip; }
+		public void Stop() { }
 		public void PlayOneShot(AudioClip clip) { lastPlayed = clip; }
 		public void PlayOneShot(AudioClip clip, float volumeScale) { lastPlayed = clip; }
 	}

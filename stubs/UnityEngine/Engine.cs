@@ -18,7 +18,7 @@ namespace UnityEngine
 		static readonly List<Object> _destroyQueue = new List<Object>();
 		internal static string _pendingLevel;
 
-		public static int FrameCount { get; private set; }
+		internal static int FrameCount { get; private set; }
 
 		/// <summary>Called after a LoadLevel has cleared the scene, with the new scene's name.</summary>
 		public static Action<string> SceneLoaded;

@@ -85,8 +85,7 @@ namespace UnityEngine
 			if (!_assets.TryGetValue(path, out Object asset))
 			{
 				string name = path.Substring(path.LastIndexOf('/') + 1);
-				asset = typeof(T) == typeof(GameObject) || typeof(T) == typeof(Object) ? Engine.Prefab(name) : (Object)Activator.CreateInstance(typeof(T));
-				asset.name = name;
+				asset = Engine.Prefab(name);
 				_assets[path] = asset;
 			}
 			return asset as T;

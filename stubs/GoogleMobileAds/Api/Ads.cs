@@ -27,14 +27,12 @@ namespace GoogleMobileAds.Api
 	public class BannerView
 	{
 		readonly string _adUnitId;
-		public bool Loaded { get; private set; }
-		public bool Visible { get; private set; }
 
 		public BannerView(string adUnitId, AdSize adSize, AdPosition position) { _adUnitId = adUnitId; }
 
-		public void LoadAd(AdRequest request) { Loaded = true; }
-		public void Show() { Visible = true; Console.WriteLine("Ad banner shown: " + _adUnitId); }
-		public void Hide() { Visible = false; Console.WriteLine("Ad banner hidden: " + _adUnitId); }
+		public void LoadAd(AdRequest request) { }
+		public void Show() { Console.WriteLine("Ad banner shown: " + _adUnitId); }
+		public void Hide() { Console.WriteLine("Ad banner hidden: " + _adUnitId); }
 	}
 
 	public class InterstitialAd
