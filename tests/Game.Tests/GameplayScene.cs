@@ -21,15 +21,7 @@ public class GameplayScene
 	/// Start and its tiles' Start leave the flags and equipped numbers from PlayerPrefs.</summary>
 	public static void LoadShop()
 	{
-		Shop_MainCode.Dic_Weapon_Defense.Clear();
-		Shop_MainCode.Dic_Weapon_Exploision.Clear();
-		Shop_MainCode.Dic_Weapon_Canon.Clear();
-		Shop_MainCode.Dic_Weapon_Gun.Clear();
-		Shop_MainCode.Function_LoadDataXml_GunSystem("load");
-		Shop_MainCode.Function_LoadDataXml_CanonSystem("load");
-		Shop_MainCode.Function_LoadDataXml_ExploisionSystem("load");
-		Shop_MainCode.Function_LoadDataXml_DefenseSystem("load");
-		Shop_MainCode.Function_LoadDataXml_CoinUser("load");
+		AfterLevelScene.LoadShop();
 		foreach (string who in new[] { "unlockTom", "unlockTracy" })
 			if (ClassEnCryptDecrypt.Function_Decrypt(PlayerPrefs.GetString(who)) != "yes") PlayerPrefs.SetString(who, ClassEnCryptDecrypt.Funtionc_Encrypt("no"));
 		Shop_Track_MainCode.DuocSuDung_Gun = System.Math.Max(1, PlayerPrefs.GetInt("DuocSuDung_Gun"));
@@ -98,7 +90,8 @@ public class GameplayScene
 	{
 		GameplayScene scene = new GameplayScene();
 		Defense_MainCode._zombieTouchDefense = 0;
-		Application.loadedLevelName = "Gameplay";
+		Application.LoadLevel("Gameplay");
+		Engine.Frame(0.1f);
 
 		GameObject cam = Add(null, "Main Camera");
 		cam.transform.position = new Vector3(0, 0, -10);
