@@ -211,8 +211,7 @@ public class ZombieBoss_maincode : MonoBehaviour
     void OnTriggerEnter2D(Collider2D other)
     {
         // Hits are matched by instance name, so renaming a prefab stops it from dealing damage.
-        // BulletCanon_tia_1 matches here first, so it uses gun damage and is destroyed.
-        if (other.gameObject.name == "BulletGun_1(Clone)" || other.gameObject.name == "BulletGun_2(Clone)" || other.gameObject.name == "BulletGun_3(Clone)" || other.gameObject.name == "BulletGun_4(Clone)" || other.gameObject.name == "BulletGun_5(Clone)" || other.gameObject.name == "BulletGun_6(Clone)" || other.gameObject.name == "BulletGun_7(Clone)" || other.gameObject.name == "BulletGun_8(Clone)" || other.gameObject.name == "BulletCanon_tia_1(Clone)")
+        if (other.gameObject.name == "BulletGun_1(Clone)" || other.gameObject.name == "BulletGun_2(Clone)" || other.gameObject.name == "BulletGun_3(Clone)" || other.gameObject.name == "BulletGun_4(Clone)" || other.gameObject.name == "BulletGun_5(Clone)" || other.gameObject.name == "BulletGun_6(Clone)" || other.gameObject.name == "BulletGun_7(Clone)" || other.gameObject.name == "BulletGun_8(Clone)")
         {
             Destroy(other.gameObject);
 

@@ -205,8 +205,7 @@ public class Zombie_mainCode : MonoBehaviour {
 		}else if(other.gameObject.name=="BulletGun_1(Clone)" ||other.gameObject.name=="BulletGun_2(Clone)" || 
 		    other.gameObject.name=="BulletGun_3(Clone)"    ||other.gameObject.name=="BulletGun_4(Clone)" ||
 		    other.gameObject.name=="BulletGun_5(Clone)" ||other.gameObject.name=="BulletGun_6(Clone)" ||
-		    other.gameObject.name=="BulletGun_7(Clone)" ||other.gameObject.name=="BulletGun_8(Clone)" ||
-		    other.gameObject.name=="BulletCanon_tia_1(Clone)")
+		    other.gameObject.name=="BulletGun_7(Clone)" ||other.gameObject.name=="BulletGun_8(Clone)")
 			{
 				Destroy(other.gameObject);
 

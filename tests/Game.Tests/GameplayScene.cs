@@ -204,6 +204,7 @@ public class GameplayScene
 		code._preBulletCanon = new GameObject[(int)Shop_MainCode.Soluong_Canon];
 		code._preBulletCanon[0] = Shot("BulletCanon_laser", 15);
 		for (int i = 1; i < code._preBulletCanon.Length; i++) code._preBulletCanon[i] = Engine.Prefab("BulletCanon_" + (i + 1));
+		code._preBulletCanon[1] = Shot("BulletCanon_tia_1", 15); // cannon 2 fires the tia beam
 		code._preExploision = new GameObject[(int)Shop_MainCode.Soluong_Exploision];
 		GameObject mine = Engine.Prefab("Mine");
 		mine.AddComponent<Collider2D>();

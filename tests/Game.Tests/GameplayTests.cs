@@ -137,6 +137,35 @@ public class GameplayTests
 	}
 
 	[Fact]
+	public void ATiaCannonShotTakesTheCannonsDamageFromAZombieAndABossAndFliesOn()
+	{
+		PlayerPrefs.SetString("unlockTom", ClassEnCryptDecrypt.Funtionc_Encrypt("yes"));
+		PlayerPrefs.SetString("chooseTom", "had");
+		GameplayScene s = Open("World1", 2);
+		Shop_Track_MainCode.DuocSuDung_Canon = 2;
+		Assert.True(s.Until(() => s.Target() != null && s.Target().transform.position.x < 4, 10));
+		GameObject zombie = s.Target();
+		Zombie_mainCode blood = zombie.GetComponent<Zombie_mainCode>();
+		GameObject boss = UnityEngine.Object.Instantiate(Resources.Load<GameObject>("7_Prefab/Zombie/Zombie_Boss_1"), zombie.transform.position, Quaternion.identity);
+		ZombieBoss_maincode bossBlood = boss.GetComponent<ZombieBoss_maincode>();
+		bossBlood._speed = 0;
+		s.Zombies.Add(boss);
+		GameObject.Find("Player_Canon").SendMessage("OnMouseDown");
+		GameplayScene.Aim(zombie.transform.position);
+		Input.SetMouseButton(0, true);
+		s.Step();
+		Input.SetMouseButton(0, false);
+		GameObject shot = GameObject.Find("BulletCanon_tia_1(Clone)");
+
+		// Level 2's zombie has 70 blood and the boss 2000 - 1900 = 100; cannon 2 takes 60, the gun 20.
+		Assert.True(s.Until(() => blood._blood < 70 && bossBlood._heartheart < 100, 2));
+		Assert.Equal(10f, blood._blood);
+		Assert.Equal(40f, bossBlood._heartheart);
+		s.Step();
+		Assert.True(shot != null);
+	}
+
+	[Fact]
 	public void GunAndCannonSpendClipAndStockReloadAndAnEmptyGunFallsBackToTheSidearm()
 	{
 		PlayerPrefs.SetString("unlockTom", ClassEnCryptDecrypt.Funtionc_Encrypt("yes"));
