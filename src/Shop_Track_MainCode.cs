@@ -1210,10 +1210,10 @@ public class Shop_Track_MainCode : MonoBehaviour {
 		else if (WeaponName == "Defense")
 		{
 			GameObject.Find("ScreenWeaponContent").transform.FindChild("BackGround").transform.FindChild("Text_Content").GetComponent<Text>().text = Shop_MainCode.Dic_Weapon_Defense["NoiDung_" + NumSTT.ToString ()];
-			// The defense branch sets only the slider's max. The slider value and Text_NumPower
-			// keep whatever the previous weapon left there.
 			GameObject.Find ("SliderPowerWeapon").GetComponent<Slider> ().maxValue = 60000;
 
+			GameObject.Find ("SliderPowerWeapon").GetComponent<Slider> ().value = int.Parse (Shop_MainCode.Dic_Weapon_Defense ["Power_" + NumSTT.ToString()]);
+			GameObject.Find ("Text_NumPower").GetComponent<Text> ().text = Shop_MainCode.Dic_Weapon_Defense ["Power_" + NumSTT.ToString()];
 			GameObject.Find ("Text_Power").GetComponent<Text> ().text = "Defense";
 			GameObject.Find ("Image_WeaponToUse").GetComponent<Image> ().sprite = this.transform.FindChild ("Image_Back").transform.FindChild ("Image_Icon").GetComponent<Image>().sprite;
 

@@ -47,6 +47,10 @@ public static class ShopScene
 		GameObject askCoin = Obj("ScreenAskCoin");
 		askCoin.SetActive(false);
 		GameObject tom = Popup("ScreenAskUnLockTom"), tracy = Popup("ScreenAskUnLockTracy");
+		GameObject content = Popup("ScreenWeaponContent");
+		GameObject contentBack = content.transform.FindChild("BackGround").gameObject;
+		Add<Image>("Icon_Weapon", Obj("Background_Icon", contentBack));
+		Add<Text>("Text_Name", contentBack);
 
 		GameObject texts = Obj("Texts");
 		Text_Shop textShop = texts.AddComponent<Text_Shop>();
@@ -56,6 +60,7 @@ public static class ShopScene
 		Shop_MainCode shop = Obj("Code").AddComponent<Shop_MainCode>();
 		shop._screenUnlockTom = tom;
 		shop._screenUnlockTracy = tracy;
+		shop.ScreenWeaponContent = content;
 		shop.obj_ScreenNote = note;
 		shop.ScreenAskCoin = askCoin;
 		shop.obj_TrackWeapon = scroll;
@@ -80,7 +85,9 @@ public static class ShopScene
 			tile.AddComponent<Image>();
 			tile.AddComponent<Animator>();
 			GameObject back = Obj("Image_Back", tile);
-			Add<Image>("Image_Icon", back).gameObject.AddComponent<Animator>();
+			Image icon = Add<Image>("Image_Icon", back);
+			icon.sprite = new Sprite { name = "Icon_" + kind + (i + 1) };
+			icon.gameObject.AddComponent<Animator>();
 			Add<Image>("Image_Lock", back);
 			Add<Text>("Text_Ammo", back);
 			GameObject equip = Obj("Button_Equiep", tile);

@@ -140,6 +140,25 @@ public class ShopTests
 	}
 
 	[Fact]
+	public void AnInfoButtonShowsTheItemsOwnNameTextIconAndPower()
+	{
+		ShopScene.Tile("Gun", 1).Function_ShowContent();
+		Right(3);
+		ShopScene.Tile("Defense", 2).Function_ShowContent();
+		GameObject screen = shop.ScreenWeaponContent.transform.FindChild("BackGround").gameObject;
+		XmlDocument saved = new XmlDocument();
+		saved.Load(ModuleClass._pathXml_Weapon_Defense);
+		XmlNode wall = saved.DocumentElement.ChildNodes[1];
+		Assert.True(shop.ScreenWeaponContent.activeSelf);
+		Assert.Equal(ClassEnCryptDecrypt.Function_Decrypt(wall.ChildNodes[0].InnerText), Child(screen, "Text_Name"));
+		Assert.Equal(ClassEnCryptDecrypt.Function_Decrypt(wall.ChildNodes[1].InnerText), Child(screen, "Text_Content"));
+		Assert.Equal("Icon_Defense2", screen.transform.FindChild("Background_Icon").FindChild("Icon_Weapon").GetComponent<Image>().sprite.name);
+		string power = ClassEnCryptDecrypt.Function_Decrypt(wall.ChildNodes[5].InnerText);
+		Assert.Equal("Defense " + power, Text("Text_Power") + " " + Text("Text_NumPower"));
+		Assert.Equal(float.Parse(power), GameObject.Find("SliderPowerWeapon").GetComponent<Slider>().value);
+	}
+
+	[Fact]
 	public void CannonsAndBombsWaitForTheirCharacterThenSell()
 	{
 		Right(1);
