@@ -93,7 +93,7 @@ namespace UnityEngine
 		}
 
 		/// <summary>Calls a method by name, any visibility, with no argument or the one given.</summary>
-		internal static bool Call(MonoBehaviour mb, string method, object arg)
+		internal static void Call(MonoBehaviour mb, string method, object arg)
 		{
 			const BindingFlags flags = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
 			for (Type t = mb.GetType(); t != null && t != typeof(MonoBehaviour); t = t.BaseType)
@@ -105,10 +105,9 @@ namespace UnityEngine
 					if (ps.Length > 1 || (ps.Length == 1 && arg != null && !ps[0].ParameterType.IsInstanceOfType(arg))) continue;
 					try { m.Invoke(mb, ps.Length == 0 ? null : new[] { arg }); }
 					catch (TargetInvocationException e) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw(); }
-					return true;
+					return;
 				}
 			}
-			return false;
 		}
 
 		internal static void QueueDestroy(Object obj)
