@@ -13,10 +13,7 @@ public static class Program
 		Directory.CreateDirectory(dataPath);
 		Application.persistentDataPath = dataPath;
 
-		Slash_MainCode slash = SlashScene.Build();
-		Engine.Run(1);
-		slash.Function_OpenScene();
-		Engine.Frame(0.1f);
+		SlashScene.FirstStart();
 
 		foreach (string name in SlashScene.SaveFiles)
 		{

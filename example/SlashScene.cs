@@ -53,4 +53,13 @@ public static class SlashScene
 		Application.loadedLevelName = "Slash";
 		return new GameObject("Button").AddComponent<Slash_MainCode>();
 	}
+
+	/// <summary>The first start: "Slash" runs for a second and its button opens "Menu".</summary>
+	public static void FirstStart()
+	{
+		Slash_MainCode slash = Build();
+		Engine.Run(1);
+		slash.Function_OpenScene();
+		Engine.Frame(0.1f);
+	}
 }

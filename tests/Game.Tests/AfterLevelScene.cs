@@ -9,7 +9,7 @@ public static class AfterLevelScene
 	public static void Start()
 	{
 		Host.Reset();
-		Host.FirstStart();
+		SlashScene.FirstStart();
 		Engine.SceneLoaded = name =>
 		{
 			if (name == "Shop") LoadShop();
@@ -62,17 +62,17 @@ public static class AfterLevelScene
 		texts.text_Congra = texts.text_button = Engine.Child(back, "Text").AddComponent<Text>();
 		Engine.Child(back, "IconGun").AddComponent<Image>();
 		unlock.obj_ScreenUnlockWeaponAndCharater = panel;
-		Sprites(unlock.Spr_Gun, "Gun");
-		Sprites(unlock.Spr_Canon, "Canon");
-		Sprites(unlock.Spr_Exploition, "Exploition");
-		Sprites(unlock.Spr_Defense, "Defense");
+		Host.Sprites(unlock.Spr_Gun, "Gun");
+		Host.Sprites(unlock.Spr_Canon, "Canon");
+		Host.Sprites(unlock.Spr_Exploition, "Exploition");
+		Host.Sprites(unlock.Spr_Defense, "Defense");
 		return unlock;
 	}
 
 	public static NewChap_MainCode NewChap()
 	{
 		NewChap_MainCode chap = Host.Add<NewChap_MainCode>("Code");
-		Sprites(chap._iconMap, "Map");
+		Host.Sprites(chap._iconMap, "Map");
 		Text_NewChap texts = Host.Add<Text_NewChap>("Texts");
 		texts.text_Title = Host.Add<Text>("Text_Name");
 		texts.text_chapter = Host.Add<Text>("Text_MapSelection");
@@ -85,10 +85,5 @@ public static class AfterLevelScene
 	public static GameObject Panel(string part)
 	{
 		return GameObject.Find("Code").GetComponent<UnlockWeapon_MainCode>().obj_ScreenUnlockWeaponAndCharater.transform.Find("Background").Find(part).gameObject;
-	}
-
-	static void Sprites(Sprite[] sprites, string name)
-	{
-		for (int i = 0; i < sprites.Length; i++) sprites[i] = new Sprite { name = name + i };
 	}
 }

@@ -27,7 +27,7 @@ public static class ChapterSelectScene
 		GameObject code = new GameObject("Code");
 		Select_Map_MainCode select = code.AddComponent<Select_Map_MainCode>();
 		select.obj_ScreenUnlock = unlock;
-		for (int i = 0; i < 3; i++) select._barDot[i] = new Sprite { name = "Dot" + i };
+		Host.Sprites(select._barDot, "Dot");
 		Text_SelecMap texts = code.AddComponent<Text_SelecMap>();
 		foreach (FieldInfo field in typeof(Text_SelecMap).GetFields())
 			field.SetValue(texts, Engine.Child(code, field.Name).AddComponent<Text>());

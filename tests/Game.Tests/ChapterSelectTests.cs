@@ -4,7 +4,7 @@ using Xunit;
 
 public class ChapterSelectTests
 {
-	public ChapterSelectTests() { Host.Reset(); Host.FirstStart(); }
+	public ChapterSelectTests() { Host.Reset(); SlashScene.FirstStart(); }
 
 	static Image Part(int map, string name) { return GameObject.Find("Image_Map_" + map).transform.Find(name).GetComponent<Image>(); }
 

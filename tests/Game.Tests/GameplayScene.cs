@@ -154,14 +154,12 @@ public class GameplayScene
 		Add(pistol, "Bullet_Starting", -6, -0.6f);
 		Add(null, "BulletEmpty_Positon_Gun", -6.5f, -1);
 		Add(null, "ChooseSoldier");
-		foreach (string marker in new[] { "RainPoision", "GiftPoision", "BloodPoision", "AmmoPoision", "CoinPoision", "DefensePoision" })
-			Add(null, marker);
-		GameObject.Find("RainPoision").transform.position = new Vector3(0, 6, 0);
-		GameObject.Find("GiftPoision").transform.position = new Vector3(0, 3, 0);
-		GameObject.Find("BloodPoision").transform.position = new Vector3(-3, 4.5f, 0);
-		GameObject.Find("AmmoPoision").transform.position = new Vector3(-1, 4.5f, 0);
-		GameObject.Find("CoinPoision").transform.position = new Vector3(1, 4.5f, 0);
-		GameObject.Find("DefensePoision").transform.position = new Vector3(-3.5f, -1, 0);
+		Add(null, "RainPoision", 0, 6);
+		Add(null, "GiftPoision", 0, 3);
+		Add(null, "BloodPoision", -3, 4.5f);
+		Add(null, "AmmoPoision", -1, 4.5f);
+		Add(null, "CoinPoision", 1, 4.5f);
+		Add(null, "DefensePoision", -3.5f, -1);
 		iTweenPath path = Add(null, "PathExploision").AddComponent<iTweenPath>();
 		path.pathName = "BoomMine";
 		path.nodes.AddRange(new[] { new Vector3(-6.5f, -3, 0), new Vector3(-2, 4, 0), new Vector3(2, 0, 0) });

@@ -9,7 +9,7 @@ public class GameplayTests
 	public GameplayTests()
 	{
 		Host.Reset();
-		Host.FirstStart();
+		SlashScene.FirstStart();
 		GameplayScene.LoadShop();
 	}
 

@@ -1,5 +1,5 @@
 // Test host: one save folder for the run (ModuleClass reads persistentDataPath once), an empty
-// scene for each test, and the first start run as the example runs it.
+// scene for each test, and blank art for the scenes.
 using System.IO;
 using UnityEngine;
 using Xunit;
@@ -20,13 +20,10 @@ public static class Host
 		Application.persistentDataPath = DataPath;
 	}
 
-	/// <summary>Job 1: the first scene runs and its button opens "Menu".</summary>
-	public static void FirstStart()
+	/// <summary>Blank art: a sprite named after the slot in every slot of the array.</summary>
+	public static void Sprites(Sprite[] sprites, string name)
 	{
-		Slash_MainCode slash = SlashScene.Build();
-		Engine.Run(1);
-		slash.Function_OpenScene();
-		Engine.Frame(0.1f);
+		for (int i = 0; i < sprites.Length; i++) sprites[i] = new Sprite { name = name + i };
 	}
 
 	public static AudioSource Sound { get { return GameObject.Find("A_Sound(Clone)").GetComponent<AudioSource>(); } }

@@ -22,7 +22,7 @@ public static class LevelSelectScene
 			Engine.Child(level, "Text").AddComponent<Text>();
 		}
 		Selec_Level code = new GameObject("Code").AddComponent<Selec_Level>();
-		for (int i = 0; i < 5; i++) code._spriteStar[i] = new Sprite { name = "Star" + i };
+		Host.Sprites(code._spriteStar, "Star");
 		code._color = new Color(0.5f, 0.5f, 0.5f, 1);
 		return code;
 	}

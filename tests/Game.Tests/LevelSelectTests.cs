@@ -4,7 +4,7 @@ using Xunit;
 
 public class LevelSelectTests
 {
-	public LevelSelectTests() { Host.Reset(); Host.FirstStart(); }
+	public LevelSelectTests() { Host.Reset(); SlashScene.FirstStart(); }
 
 	[Fact]
 	public void LevelSelectShowsWonStarsAndOpensTheShopOnlyAfterAStarredLevel()

@@ -1,6 +1,6 @@
 // Builds the "Shop" scene as its scripts look it up: the shared labels, the "Code" object with
 // Shop_MainCode and one Track_Shop_<Kind>_<n> tile per item of the four weapon save files.
-// Run it after Host.FirstStart(), so the save files and "A_Sound(Clone)" exist.
+// Run it after SlashScene.FirstStart(), so the save files and "A_Sound(Clone)" exist.
 using System.Reflection;
 using UnityEngine;
 using UnityEngine.UI;
@@ -15,13 +15,6 @@ public static class ShopScene
 	}
 
 	static T Add<T>(string name, GameObject parent = null) where T : Component, new() { return Obj(name, parent).AddComponent<T>(); }
-
-	static Sprite[] Sprites(string name, int count)
-	{
-		Sprite[] sprites = new Sprite[count];
-		for (int i = 0; i < count; i++) sprites[i] = new Sprite { name = name + i };
-		return sprites;
-	}
 
 	/// <summary>A screen that opens on demand: inactive, with BackGround/Text_Content.</summary>
 	static GameObject Popup(string name)
@@ -64,9 +57,9 @@ public static class ShopScene
 		shop.obj_ScreenNote = note;
 		shop.ScreenAskCoin = askCoin;
 		shop.obj_TrackWeapon = scroll;
-		shop._spriterSTT = Sprites("Stt", 4);
-		shop._iconWeapon = Sprites("Icon", 4);
-		shop._spriteTrack = Sprites("Track", 2);
+		Host.Sprites(shop._spriterSTT, "Stt");
+		Host.Sprites(shop._iconWeapon, "Icon");
+		Host.Sprites(shop._spriteTrack, "Track");
 		shop.Weapon_Gun_Group = Tiles("Gun", (int)Shop_MainCode.Soluong_Gun, scroll);
 		shop.Weapon_Canon_Group = Tiles("Canon", (int)Shop_MainCode.Soluong_Canon, scroll);
 		shop.Weapon_Exploision_Group = Tiles("Exploision", (int)Shop_MainCode.Soluong_Exploision, scroll);
@@ -109,7 +102,7 @@ public static class ShopScene
 			track.TextNameWeapon = Add<Text>("Text_Name", tile).gameObject;
 			track.TextUnlockAtLevel = Add<Text>("Text_UnlockAtLevel", tile).gameObject;
 			track.Image_LevelStar = Add<Image>("Image_LevelStar", tile).gameObject;
-			track._starSprire = Sprites("Star", 8);
+			Host.Sprites(track._starSprire, "Star");
 			track._SpriteUnlocked = new Sprite { name = "Unlocked" };
 			track._SpriteUnLock = new Sprite { name = "UnLock" };
 			track._SpriteBlue = new Sprite { name = "Blue" };

@@ -11,7 +11,7 @@ public class ShopTests
 	public ShopTests()
 	{
 		Host.Reset();
-		Host.FirstStart();
+		SlashScene.FirstStart();
 		Select_Map_MainCode._nameSceneLevel = "Select_Level_1";
 		Open();
 	}

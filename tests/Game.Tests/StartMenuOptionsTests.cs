@@ -37,7 +37,7 @@ public class StartMenuOptionsTests
 	[Fact]
 	public void FirstStartSeedsScrambledSavesOnceAndOpensTheMenu()
 	{
-		Host.FirstStart();
+		SlashScene.FirstStart();
 
 		Assert.Equal("Menu", Application.loadedLevelName);
 		Assert.Equal("Music", GameObject.Find("A_Music(Clone)").GetComponent<AudioSource>().clip.name);
@@ -58,14 +58,14 @@ public class StartMenuOptionsTests
 		XmlElement coin = Saved("Coin_User");
 		coin.FirstChild.InnerText = ClassEnCryptDecrypt.Funtionc_Encrypt("77");
 		coin.OwnerDocument.Save(ModuleClass._pathCoinUser);
-		Host.FirstStart();
+		SlashScene.FirstStart();
 		Assert.Equal("77", ClassEnCryptDecrypt.Function_Decrypt(Saved("Coin_User").FirstChild.InnerText));
 	}
 
 	[Fact]
 	public void MenuShowsAnAdSizesItsTextsAndOpensScenesAndLinks()
 	{
-		Host.FirstStart();
+		SlashScene.FirstStart();
 		int shown = InterstitialAd.ShownCount;
 		TextMainCode texts = Host.Add<TextMainCode>("Texts");
 		texts.txt_ButtonPlay = Host.Add<Text>("Play");
@@ -94,7 +94,7 @@ public class StartMenuOptionsTests
 	[Fact]
 	public void OptionsMuteAndUnmuteOpenScreensAndEscapeToMenu()
 	{
-		Host.FirstStart();
+		SlashScene.FirstStart();
 		Option_mainCode options = OptionScene();
 		Image music = GameObject.Find("Button_Music").GetComponent<Image>(), sound = GameObject.Find("Button_Sound").GetComponent<Image>();
 		GameObject info = new GameObject("Info");
@@ -127,7 +127,7 @@ public class StartMenuOptionsTests
 	[Fact]
 	public void ResetDeletesTheSavesAndPrefsAndTheNextStartSeedsThemAgain()
 	{
-		Host.FirstStart();
+		SlashScene.FirstStart();
 		PlayerPrefs.SetString("unlockTom", "yes");
 		OptionScene().Function_ResetAllData();
 		foreach (string name in SlashScene.SaveFiles)
@@ -136,7 +136,7 @@ public class StartMenuOptionsTests
 		Engine.Frame(0.1f);
 		Assert.Equal("Slash", Application.loadedLevelName);
 
-		Host.FirstStart();
+		SlashScene.FirstStart();
 		foreach (string name in SlashScene.SaveFiles)
 			Assert.Equal("nq99wh", Saved(name).GetAttribute("enc"));
 	}
