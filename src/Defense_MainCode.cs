@@ -76,7 +76,7 @@ public class Defense_MainCode : MonoBehaviour
         }
 
         // call screen wind
-        if (_zombieBeKilled == GameObject.Find("Code").GetComponent<Gameplay_MainCode>()._totalZombie && _powerStrong > 0)
+        if (_zombieBeKilled == GameObject.Find("Code").GetComponent<Gameplay_MainCode>()._totalZombie && _powerStrong >= 0)
         {
             // This runs on every frame while the condition holds, so Invoke is queued repeatedly.
             // The win screen gets its delay of 2 s here.
@@ -216,9 +216,9 @@ public class Defense_MainCode : MonoBehaviour
 
 
             Invoke("Function_ShowStar_1", 2.3f);
-            Invoke("Function_ShowStar_2", 2.6f);
+            if (_star >= 2) Invoke("Function_ShowStar_2", 2.6f);
 
-            Invoke("Function_ShowStar_3", 3f);
+            if (_star == 3) Invoke("Function_ShowStar_3", 3f);
 
 
             _showTextWin = false;
@@ -348,7 +348,8 @@ public class Defense_MainCode : MonoBehaviour
     }
 
     /// <summary>
-    /// Writes the encrypted star count into the level's entry in the world's XML file. Level 21 of
+    /// Writes the encrypted star count into the level's entry in the world's XML file when it beats
+    /// the count saved there, so a replay never lowers it. Level 21 of
     /// worlds 1 to 5 also marks the next world open in the map selection file. An unknown world
     /// name saves nothing but still clears _allowSave.
     /// </summary>
@@ -371,7 +372,8 @@ public class Defense_MainCode : MonoBehaviour
                 XmlNode childNode = root.ChildNodes[(int)Selec_Level._levelGameplay - 1];
                 // The key is the file path followed by the 0-based index, so level 5 uses the path
                 // plus "4". Reading it back needs the same path string.
-                childNode.InnerText = ClassEnCryptDecrypt.Funtionc_EncryptWithKEY(_star.ToString(), ModuleClass._pathXml_MapLevel_1 + (Selec_Level._levelGameplay - 1));
+                if (_star > int.Parse(ClassEnCryptDecrypt.Function_DecryptWithKEY(childNode.InnerText, ModuleClass._pathXml_MapLevel_1 + (Selec_Level._levelGameplay - 1))))
+                    childNode.InnerText = ClassEnCryptDecrypt.Funtionc_EncryptWithKEY(_star.ToString(), ModuleClass._pathXml_MapLevel_1 + (Selec_Level._levelGameplay - 1));
                 xmlDoc.Save(ModuleClass._pathXml_MapLevel_1);
 
 
@@ -400,7 +402,8 @@ public class Defense_MainCode : MonoBehaviour
 
                 XmlElement root2 = xmlDoc.DocumentElement;
                 XmlNode childNode2 = root2.ChildNodes[(int)Selec_Level._levelGameplay - 1];
-                childNode2.InnerText = ClassEnCryptDecrypt.Funtionc_EncryptWithKEY(_star.ToString(), ModuleClass._pathXml_MapLevel_2 + (Selec_Level._levelGameplay - 1));
+                if (_star > int.Parse(ClassEnCryptDecrypt.Function_DecryptWithKEY(childNode2.InnerText, ModuleClass._pathXml_MapLevel_2 + (Selec_Level._levelGameplay - 1))))
+                    childNode2.InnerText = ClassEnCryptDecrypt.Funtionc_EncryptWithKEY(_star.ToString(), ModuleClass._pathXml_MapLevel_2 + (Selec_Level._levelGameplay - 1));
                 xmlDoc.Save(ModuleClass._pathXml_MapLevel_2);
 
                 // map selection
@@ -426,7 +429,8 @@ public class Defense_MainCode : MonoBehaviour
 
                 XmlElement root4 = xmlDoc.DocumentElement;
                 XmlNode childNode4 = root4.ChildNodes[(int)Selec_Level._levelGameplay - 1];
-                childNode4.InnerText = ClassEnCryptDecrypt.Funtionc_EncryptWithKEY(_star.ToString(), ModuleClass._pathXml_MapLevel_3 + (Selec_Level._levelGameplay - 1));
+                if (_star > int.Parse(ClassEnCryptDecrypt.Function_DecryptWithKEY(childNode4.InnerText, ModuleClass._pathXml_MapLevel_3 + (Selec_Level._levelGameplay - 1))))
+                    childNode4.InnerText = ClassEnCryptDecrypt.Funtionc_EncryptWithKEY(_star.ToString(), ModuleClass._pathXml_MapLevel_3 + (Selec_Level._levelGameplay - 1));
                 xmlDoc.Save(ModuleClass._pathXml_MapLevel_3);
 
                 // map selection
@@ -452,7 +456,8 @@ public class Defense_MainCode : MonoBehaviour
 
                 XmlElement root6 = xmlDoc.DocumentElement;
                 XmlNode childNode6 = root6.ChildNodes[(int)Selec_Level._levelGameplay - 1];
-                childNode6.InnerText = ClassEnCryptDecrypt.Funtionc_EncryptWithKEY(_star.ToString(), ModuleClass._pathXml_MapLevel_4 + (Selec_Level._levelGameplay - 1));
+                if (_star > int.Parse(ClassEnCryptDecrypt.Function_DecryptWithKEY(childNode6.InnerText, ModuleClass._pathXml_MapLevel_4 + (Selec_Level._levelGameplay - 1))))
+                    childNode6.InnerText = ClassEnCryptDecrypt.Funtionc_EncryptWithKEY(_star.ToString(), ModuleClass._pathXml_MapLevel_4 + (Selec_Level._levelGameplay - 1));
                 xmlDoc.Save(ModuleClass._pathXml_MapLevel_4);
 
                 // map selection
@@ -477,7 +482,8 @@ public class Defense_MainCode : MonoBehaviour
 
                 XmlElement root8 = xmlDoc.DocumentElement;
                 XmlNode childNode8 = root8.ChildNodes[(int)Selec_Level._levelGameplay - 1];
-                childNode8.InnerText = ClassEnCryptDecrypt.Funtionc_EncryptWithKEY(_star.ToString(), ModuleClass._pathXml_MapLevel_5 + (Selec_Level._levelGameplay - 1));
+                if (_star > int.Parse(ClassEnCryptDecrypt.Function_DecryptWithKEY(childNode8.InnerText, ModuleClass._pathXml_MapLevel_5 + (Selec_Level._levelGameplay - 1))))
+                    childNode8.InnerText = ClassEnCryptDecrypt.Funtionc_EncryptWithKEY(_star.ToString(), ModuleClass._pathXml_MapLevel_5 + (Selec_Level._levelGameplay - 1));
                 xmlDoc.Save(ModuleClass._pathXml_MapLevel_5);
 
                 // map selection
@@ -503,7 +509,8 @@ public class Defense_MainCode : MonoBehaviour
 
                 XmlElement root10 = xmlDoc.DocumentElement;
                 XmlNode childNode10 = root10.ChildNodes[(int)Selec_Level._levelGameplay - 1];
-                childNode10.InnerText = ClassEnCryptDecrypt.Funtionc_EncryptWithKEY(_star.ToString(), ModuleClass._pathXml_MapLevel_6 + (Selec_Level._levelGameplay - 1));
+                if (_star > int.Parse(ClassEnCryptDecrypt.Function_DecryptWithKEY(childNode10.InnerText, ModuleClass._pathXml_MapLevel_6 + (Selec_Level._levelGameplay - 1))))
+                    childNode10.InnerText = ClassEnCryptDecrypt.Funtionc_EncryptWithKEY(_star.ToString(), ModuleClass._pathXml_MapLevel_6 + (Selec_Level._levelGameplay - 1));
                 xmlDoc.Save(ModuleClass._pathXml_MapLevel_6);
                 break;
         }

@@ -31,6 +31,8 @@ public class GamePlay_Player_Control : MonoBehaviour {
 	{
            // The gun soldier is the default choice at the start of each level.
            solderGun = true;
+           solderCanon = false;
+           solderExploition = false;
 		// The selected weapon number is 1-based, while the dictionary keys end in a 0-based index,
 		// hence the minus 1.
 		if(int.Parse(Shop_MainCode.Dic_Weapon_Gun["SoDanHienCo_"+(Shop_Track_MainCode.DuocSuDung_Gun-1).ToString()])==0)

@@ -245,7 +245,7 @@ public class Gameplay_MainCode : MonoBehaviour {
 					if(_SolderName=="Player_Canon")
 					{
 						GameObject.Find(_SolderName).GetComponent<Animator>().SetBool("shot",true);
-						if(_Bullet_Canon.name=="BulletCanon_5" && _Bullet_Canon.name=="BulletCanon_6")
+						if(_Bullet_Canon.name=="BulletCanon_5" || _Bullet_Canon.name=="BulletCanon_6")
 						{
 							_eulerBulletCanon = -80 + (Mathf.Atan(Mathf.Abs(enemyPosition.y-GameObject.Find("Path 1").GetComponent<Transform>().position.y)/Mathf.Abs(enemyPosition.x-GameObject.Find("Path 1").GetComponent<Transform>().position.x))*180/3.14f);
 						}else 	
@@ -256,7 +256,7 @@ public class Gameplay_MainCode : MonoBehaviour {
 
 						GameObject.Find("ArmCanon").transform.eulerAngles=new Vector3(0.0f,0.0f,_eulerBulletCanon+115.0f);
 						
-						if(_Bullet_Canon.name=="BulletCanon_5" && _Bullet_Canon.name=="BulletCanon_6")
+						if(_Bullet_Canon.name=="BulletCanon_5" || _Bullet_Canon.name=="BulletCanon_6")
 						{
 							_eulerBulletCanon = -80 + (Mathf.Atan(Mathf.Abs(enemyPosition.y-GameObject.Find("Path 1").GetComponent<Transform>().position.y)/Mathf.Abs(enemyPosition.x-GameObject.Find("Path 1").GetComponent<Transform>().position.x))*180/3.14f);
 						}else 	

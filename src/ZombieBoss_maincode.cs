@@ -83,11 +83,11 @@ public class ZombieBoss_maincode : MonoBehaviour
             _heartBar.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 1);
             if (_heartheart <= 0)
             {
+                // The coin drops in OnDestroy, as for any other kill.
                 Instantiate(_PreZombieDie, transform.position, Quaternion.Euler(new Vector3(0, 180, 0)));
-                _preCoin = Instantiate(_preCoin, transform.position + new Vector3(0, 1f, 0f), Quaternion.identity) as GameObject;
-                _preCoin.GetComponent<Coin_MainCode>()._Coin = _valueOfZombie;
                 _speed = 0;
                 Destroy(gameObject);
+                return;
             }
             if (_hesoFire == 0)
             {
@@ -104,8 +104,6 @@ public class ZombieBoss_maincode : MonoBehaviour
             if (_heartheart <= 0)
             {
                 Instantiate(_PreZombieDie, transform.position, Quaternion.Euler(new Vector3(0, 180, 0)));
-                _preCoin = Instantiate(_preCoin, transform.position + new Vector3(0, 1f, 0f), Quaternion.identity) as GameObject;
-                _preCoin.GetComponent<Coin_MainCode>()._Coin = _valueOfZombie;
                 _speed = 0;
                 Destroy(gameObject);
             }
@@ -342,11 +340,13 @@ public class ZombieBoss_maincode : MonoBehaviour
         }
     }
     /// <summary>
-    /// Runs on every destruction, including scene unload. The catch swallows failures such as a
-    /// missing "Defense" or sound object.
+    /// Runs on every destruction, including scene unload, but drops the coin and counts the kill
+    /// only when the boss was killed. The catch swallows failures such as a missing "Defense" or
+    /// sound object.
     /// </summary>
     void OnDestroy()
     {
+        if (_heartheart > 0) return;
         try
         {
             _preCoin = Instantiate(_preCoin, transform.position + new Vector3(0, 1f, 0f), Quaternion.identity);

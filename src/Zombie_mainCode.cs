@@ -34,6 +34,7 @@ public class Zombie_mainCode : MonoBehaviour {
 
 	bool _allowShot = true;
 	public float _timeShot = 2f;
+	float _setTimeShot;
 	public bool _shotZombie;
 	public float _xacSuatBan = 50;
 	public GameObject _buttletZombie;
@@ -75,6 +76,7 @@ public class Zombie_mainCode : MonoBehaviour {
 		// Wall damage per hit is a percentage of max health. Example: max 300 at 10 percent gives
 		// 30 per hit.
 		_satThuong = _maxBlood / 100 * _persentSatThuongVoiBlood;
+		_setTimeShot = _timeShot;
 
 		if (_allowShot) {
 			// This writes to the bullet prefab asset itself, so every zombie sharing it overwrites
@@ -115,6 +117,7 @@ public class Zombie_mainCode : MonoBehaviour {
 				_preCoin=Instantiate (_preCoin, transform.position + new Vector3 (0, 1, 0), Quaternion.identity);
 				_preCoin.GetComponent<Coin_MainCode>()._Coin=_valueOfZombie;
 				Destroy (gameObject);
+				return;
 			}
 
 			// Nothing here lowers _hesoFire, so burning only stops when another script sets it to
@@ -183,10 +186,6 @@ public class Zombie_mainCode : MonoBehaviour {
 			// for zombies that touched the wall.
 			Defense_MainCode._zombieTouchDefense++;
 
-			// Setting this makes the first wall hit land on the next Update, and
-			// Function_TimeSkill repeats it every 0.7 s after that.
-			_killPlayer=true;
-
 			// A super zombie explodes on contact, dealing _hesoSatThuongSuper times the normal
 			// hit, and is destroyed instead of attacking.
 			if(GetComponent<Zombie_move>()._super){
@@ -198,6 +197,9 @@ public class Zombie_mainCode : MonoBehaviour {
 				Destroy(gameObject);
 
 			}else{
+				// Setting this makes the first wall hit land on the next Update, and
+				// Function_TimeSkill repeats it every 0.7 s after that.
+				_killPlayer=true;
 				gameObject.GetComponent<Zombie_move>()._speed=0;
 				transform.Find("Zom").GetComponent<Animator>().SetBool("attack",true);
 
@@ -369,12 +371,12 @@ public class Zombie_mainCode : MonoBehaviour {
 	}
 
 	void Function_ShotBullet(){
-		// At most one roll every _timeShot seconds. The roll is 0..99 inclusive against <=
-		// _xacSuatBan, so 50 fires about 51% of the time, and a stopped zombie never fires.
+		// At most one roll every _timeShot seconds. The roll is 0..99 inclusive against <
+		// _xacSuatBan, so 50 fires 50% of the time, and a stopped zombie never fires.
 		if (_allowShot) {
 			int randomTrueOrFalse=Random.Range(0,100);
 
-			if(randomTrueOrFalse <= _xacSuatBan && GetComponent <Zombie_move>()._speed!=0){
+			if(randomTrueOrFalse < _xacSuatBan && GetComponent <Zombie_move>()._speed!=0){
 				Instantiate(_buttletZombie,transform.FindChild("Shot").transform.position,Quaternion.identity);
 			}
 
@@ -388,9 +390,7 @@ public class Zombie_mainCode : MonoBehaviour {
 
 			if (_timeShot <= 0) {
 				_allowShot=true;
-				// The reset is fixed at 2 s, so a non-default _timeShot applies only to the first
-				// cooldown.
-				_timeShot=2;
+				_timeShot=_setTimeShot;
 			}
 		}
 	}
@@ -399,15 +399,14 @@ public class Zombie_mainCode : MonoBehaviour {
 		// Find calls can return null during scene teardown; the empty catch swallows that and
 		// anything else, skipping the remaining steps.
 		try{
-			// The total is checked before this zombie is counted, so the screen shows when the
-			// previous destruction brought the count to the total.
+			if(!GetComponent <Zombie_move>()._vatCan){
+				GameObject.Find("Defense").GetComponent <Defense_MainCode>()._zombieBeKilled+=1;
+			}
+
+			// The total is checked after this zombie is counted, so the final kill shows the screen.
 			if(GameObject.Find("Defense").GetComponent <Defense_MainCode>()._zombieBeKilled==GameObject.Find("Code").GetComponent <Gameplay_MainCode>()._totalZombie){
 				CancelInvoke();
 				GameObject.Find("Code").GetComponent<Gameplay_MainCode>()._ShowScreen=true;
-			}
-
-			if(!GetComponent <Zombie_move>()._vatCan){
-				GameObject.Find("Defense").GetComponent <Defense_MainCode>()._zombieBeKilled+=1;
 			}
 
 			// On level 21 the boss is triggered once all but one zombie have been counted.

@@ -153,6 +153,7 @@ public class Zombie_move : MonoBehaviour
             else
             {
                 _CachDiChuyen1 = false;
+                transform.position = new Vector3(transform.position.x, transform.position.y, transform.position.y);
             }
         }
          else if (_CachDiChuyen2)
@@ -173,6 +174,7 @@ public class Zombie_move : MonoBehaviour
             else
             {
                 _CachDiChuyen2 = false;
+                transform.position = new Vector3(transform.position.x, transform.position.y, transform.position.y);
             }
         }
         else

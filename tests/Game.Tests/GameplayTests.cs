@@ -86,6 +86,33 @@ public class GameplayTests
 	}
 
 	[Fact]
+	public void TheLastKillAtZeroDefenseWinsWithOneStarAndKeepsABetterSavedCount()
+	{
+		string path = ModuleClass._pathXml_MapLevel_1;
+		XmlDocument doc = new XmlDocument();
+		doc.Load(path);
+		doc.DocumentElement.ChildNodes[0].InnerText = ClassEnCryptDecrypt.Funtionc_EncryptWithKEY("3", path + 0);
+		doc.Save(path);
+		GameplayScene s = Open("World1", 1);
+		Assert.True(s.Until(() => Time.timeScale == 0, 4));
+		s.Code.Function_HideScreenShowHind(s.Hint);
+		Defense_MainCode wall = GameObject.Find("Defense").GetComponent<Defense_MainCode>();
+		wall._powerStrong = 0;
+		GameObject.Find("Player_Gun").SendMessage("OnMouseDown");
+
+		// The final kill itself stops the shooting, before the wall's next frame.
+		Assert.True(Fight(s, () => wall._zombieBeKilled == s.Code._totalZombie, 60));
+		Assert.True(s.Code._ShowScreen);
+		Input.SetMouseButton(0, false);
+		Assert.True(s.Until(() => Time.timeScale == 0, 10));
+		Assert.True(s.ScreenWin.activeSelf);
+		Assert.True(GameObject.Find("Star_1").GetComponent<Animator>().enabled);
+		Assert.False(GameObject.Find("Star_2").GetComponent<Animator>().enabled);
+		Assert.False(GameObject.Find("Star_3").GetComponent<Animator>().enabled);
+		Assert.Equal("3", Stars(path, 1));
+	}
+
+	[Fact]
 	public void PauseShowsAnAdAndStopsTimeAndZombiesAtTheWallBringDefeat()
 	{
 		Shop_MainCode.Dic_Weapon_Defense["Power_0"] = "20";
@@ -163,6 +190,47 @@ public class GameplayTests
 		Assert.Equal(40f, bossBlood._heartheart);
 		s.Step();
 		Assert.True(shot != null);
+	}
+
+	[Fact]
+	public void AZombieOrBossKilledByFireAndPoisonDropsOneCoin()
+	{
+		GameplayScene s = Open("World1", 2);
+		Assert.True(s.Until(() => s.Target() != null, 10));
+		Zombie_mainCode zombie = s.Target().GetComponent<Zombie_mainCode>();
+		zombie._blood = 0;
+		zombie._touchFire = true;
+		zombie._hesoKhoiDoc = 1;
+		s.Step();
+		Assert.NotNull(GameObject.Find("Coin(Clone)"));
+		Assert.Null(GameObject.Find("Coin(Clone)(Clone)"));
+
+		GameObject boss = UnityEngine.Object.Instantiate(Resources.Load<GameObject>("7_Prefab/Zombie/Zombie_Boss_1"), new Vector3(5, 0, 0), Quaternion.identity);
+		s.Step();
+		float killed = GameObject.Find("Defense").GetComponent<Defense_MainCode>()._zombieBeKilled;
+		ZombieBoss_maincode bossBlood = boss.GetComponent<ZombieBoss_maincode>();
+		bossBlood._heartheart = 0;
+		bossBlood._hesoKhoiDoc = 1;
+		s.Step();
+		Assert.True(boss == null);
+		Assert.Null(GameObject.Find("Coin(Clone)(Clone)"));
+		Assert.Equal(killed + 1, GameObject.Find("Defense").GetComponent<Defense_MainCode>()._zombieBeKilled);
+	}
+
+	[Fact]
+	public void CannonFiveAimsFromTheStartOfTheCannonPath()
+	{
+		PlayerPrefs.SetString("unlockTom", ClassEnCryptDecrypt.Funtionc_Encrypt("yes"));
+		PlayerPrefs.SetString("chooseTom", "had");
+		GameplayScene s = Open("World1", 2);
+		Shop_Track_MainCode.DuocSuDung_Canon = 5;
+		new GameObject("Path 1").transform.position = new Vector3(-6, 1, 0);
+		s.Step();
+		GameObject.Find("Player_Canon").SendMessage("OnMouseDown");
+		GameplayScene.Aim(new Vector3(4, 0, 0));
+		Input.SetMouseButton(0, true);
+		s.Step();
+		Assert.Equal(-80 + Mathf.Atan(1 / 10f) * 180 / 3.14f + 115, GameObject.Find("ArmCanon").transform.eulerAngles.z, 2);
 	}
 
 	[Fact]
