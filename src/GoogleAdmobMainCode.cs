@@ -47,7 +47,8 @@ public class GoogleAdmobMainCode : MonoBehaviour
     // Show banner
     private void RequestBanner()
     {
-        //Create Banner
+        //Create Banner, releasing the one it replaces
+        if (m_adsBannerView != null) m_adsBannerView.Destroy();
         m_adsBannerView = new BannerView(m_strAdsIdBanner, AdSize.Banner, AdPosition.Bottom);
         AdRequest request = new AdRequest.Builder().Build();
         
@@ -87,6 +88,11 @@ public class GoogleAdmobMainCode : MonoBehaviour
             RequestInterstitial();
             Debug.Log("SHOWING INTERSTITIAL");
         }
-        else RequestInterstitial();
+        else
+        {
+            // The ad that is not ready is released before its replacement is requested.
+            m_adsInterstitial.Destroy();
+            RequestInterstitial();
+        }
     }
 }

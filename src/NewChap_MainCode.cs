@@ -58,10 +58,9 @@ public class NewChap_MainCode : MonoBehaviour {
 	}
 	// Update is called once per frame
 	void Update () {
-		// GetKey stays true every frame the key is held. This path therefore calls
-		// Function_ButtonNext, and loads a scene, on each of those frames.
-		if (Input.GetKey (KeyCode.Escape)) {
-			GameObject.Find ("A_Sound(Clone)").GetComponent <Audio_MainCode>().Function_PlaySound (GameObject.Find ("A_Sound(Clone)").GetComponent <Audio_MainCode>().Sound_ButtonBack);
+		// GetKeyDown is true only on the frame the key goes down, so a held key loads one scene.
+		// Function_ButtonNext plays the back sound.
+		if (Input.GetKeyDown (KeyCode.Escape)) {
 			Function_ButtonNext ();
 		}
 	}

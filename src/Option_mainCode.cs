@@ -25,7 +25,7 @@ public class Option_mainCode : MonoBehaviour {
 
 	// Update is called once per frame
 	void Update () {
-		if (Input.GetKey (KeyCode.Escape)) {
+		if (Input.GetKeyDown (KeyCode.Escape)) {
 			Function_OpenScene ("Menu");
 		}
 	}
@@ -133,6 +133,13 @@ public class Option_mainCode : MonoBehaviour {
 			File.Delete (Application.persistentDataPath+ "/WeaponSystem_Gun.xml");
 		} catch {
 			
+		}
+		foreach (string _pathLevelConfig in new string[] { ModuleClass._pathXml_LevelConfig_1, ModuleClass._pathXml_LevelConfig_2, ModuleClass._pathXml_LevelConfig_3, ModuleClass._pathXml_LevelConfig_4, ModuleClass._pathXml_LevelConfig_5, ModuleClass._pathXml_LevelConfig_6 }) {
+			try {
+				File.Delete (_pathLevelConfig);
+			} catch {
+				
+			}
 		}
 		PlayerPrefs.DeleteAll ();
 		PlayerPrefs.Save ();

@@ -80,7 +80,7 @@ public class Selec_Level : MonoBehaviour
 
     void Update()
     {
-        if (Input.GetKey(KeyCode.Escape))
+        if (Input.GetKeyDown(KeyCode.Escape))
         {
             Function_OpenScene("Select_Map");
         }
@@ -157,7 +157,7 @@ public class Selec_Level : MonoBehaviour
         }
         // The total counts the first unplayed level, which is not finished, so one is subtracted.
         // E.g. stopping at level 5 with 9 stars shows 9/12; clearing all 21 shows x/63.
-        if(_numTotalStar == 21)
+        if(_numTotalStar == 21 && List_Star[20] != 0)
         {
             GameObject.Find("Text_Star").GetComponent<Text>().text = _numStar + "/" + (_numTotalStar*3);
         }

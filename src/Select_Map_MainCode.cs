@@ -64,7 +64,7 @@ public class Select_Map_MainCode : MonoBehaviour
     void Update()
     {
         Function_ShowBar();
-        if (Input.GetKey(KeyCode.Escape))
+        if (Input.GetKeyDown(KeyCode.Escape))
         {
             Function_OpenScene("Menu");
         }

@@ -203,9 +203,9 @@ public class Shop_MainCode : MonoBehaviour {
 		Function_LoadDataXml_CoinUser ("load");
 	}
 	void Update(){
-		// GetKey is true on every frame the key is held. The save and scene load happen on the
-		// first such frame.
-		if (Input.GetKey (KeyCode.Escape)) {
+		// GetKeyDown is true only on the frame the key goes down, so a key still held from the
+		// screen before does not leave the shop.
+		if (Input.GetKeyDown (KeyCode.Escape)) {
 			GameObject.Find ("A_Sound(Clone)").GetComponent<Audio_MainCode> ().Function_PlaySound (GameObject.Find ("A_Sound(Clone)").GetComponent<Audio_MainCode> ().Sound_ButtonBack);
 			// The coin balance is saved first, then each weapon file, before leaving for the level
 			// chosen in Select_Map_MainCode.

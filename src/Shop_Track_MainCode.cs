@@ -802,7 +802,7 @@ public class Shop_Track_MainCode : MonoBehaviour {
 						Shop_MainCode.Dic_Weapon_Gun ["SoDanHienCo_" + NumSTT.ToString ()] = _SoDanhienCo.ToString ();
 					} 
 				}
-				else if (_SoBangDanToiDa != _SoDanhienCo) {
+				else if (_SoBangDanToiDa != _SoDanhienCo && Shop_MainCode._CoinOfUser - GoogleAdmobMainCode._intRamdomCoin >= (_SoBangDanToiDa - _SoDanhienCo) * _giaTien/_SoDanToiDaDuocThem) {
 					GameObject.Find("A_Sound(Clone)").GetComponent<AudioSource>().Stop();
 					GameObject.Find("A_Sound(Clone)").GetComponent<Audio_MainCode>().Function_PlaySound(GameObject.Find("A_Sound(Clone)").GetComponent<Audio_MainCode>()._soundBuyAmmo);
 					int _soDanCanThem = _SoBangDanToiDa - _SoDanhienCo;
@@ -861,7 +861,7 @@ public class Shop_Track_MainCode : MonoBehaviour {
 				
 				}
 				//truong hop het dan hoac so dan danh hien co != Max
-				else if (_SoBangDanToiDa > _SoDanhienCo) {
+				else if (_SoBangDanToiDa > _SoDanhienCo && Shop_MainCode._CoinOfUser - GoogleAdmobMainCode._intRamdomCoin >= (_SoBangDanToiDa - _SoDanhienCo) * _giaBangDan/_SoDanToiDaDuocThem) {
 					GameObject.Find("A_Sound(Clone)").GetComponent<AudioSource>().Stop();
 					GameObject.Find("A_Sound(Clone)").GetComponent<Audio_MainCode>().Function_PlaySound(GameObject.Find("A_Sound(Clone)").GetComponent<Audio_MainCode>()._soundBuyAmmo);
 					int _soDanCanThem = _SoBangDanToiDa - _SoDanhienCo;
@@ -981,7 +981,7 @@ public class Shop_Track_MainCode : MonoBehaviour {
 						GameObject.Find ("Track_Shop_Gun_" + (i+1).ToString ()).GetComponent<Animator> ().enabled = false;
 
 						GameObject.Find ("Track_Shop_Gun_" + (i+1).ToString ()).GetComponent<Image> ().color = Color.white;
-						GameObject.Find ("Track_Shop_Gun_" + (i+1).ToString ()).GetComponent<Image> ().sprite = _SpriteUnlocked;
+						if (int.Parse (Shop_MainCode.Dic_Weapon_Gun ["LevelSung_" + i.ToString ()]) > 0) GameObject.Find ("Track_Shop_Gun_" + (i+1).ToString ()).GetComponent<Image> ().sprite = _SpriteUnlocked;
 					}
 					catch
 					{
@@ -1041,7 +1041,7 @@ public class Shop_Track_MainCode : MonoBehaviour {
 						GameObject.Find ("Track_Shop_Canon_" + (i+1).ToString ()).GetComponent<Animator> ().enabled = false;
 
 						GameObject.Find ("Track_Shop_Canon_" + (i+1).ToString ()).GetComponent<Image> ().color = Color.white;
-						GameObject.Find ("Track_Shop_Canon_" + (i+1).ToString ()).GetComponent<Image> ().sprite = _SpriteUnlocked;
+						if (int.Parse (Shop_MainCode.Dic_Weapon_Canon ["LevelSung_" + i.ToString ()]) > 0) GameObject.Find ("Track_Shop_Canon_" + (i+1).ToString ()).GetComponent<Image> ().sprite = _SpriteUnlocked;
 					}
 					catch
 					{
@@ -1102,7 +1102,7 @@ public class Shop_Track_MainCode : MonoBehaviour {
 						GameObject.Find ("Track_Shop_Exploision_" + (i+1).ToString ()).GetComponent<Animator> ().enabled = false;
 
 						GameObject.Find ("Track_Shop_Exploision_" + (i+1).ToString ()).GetComponent<Image> ().color = Color.white;
-						GameObject.Find ("Track_Shop_Exploision_" + (i+1).ToString ()).GetComponent<Image> ().sprite = _SpriteUnlocked;
+						if (int.Parse (Shop_MainCode.Dic_Weapon_Exploision ["LevelSung_" + i.ToString ()]) > 0) GameObject.Find ("Track_Shop_Exploision_" + (i+1).ToString ()).GetComponent<Image> ().sprite = _SpriteUnlocked;
 					}catch
 					{
 
@@ -1152,7 +1152,7 @@ public class Shop_Track_MainCode : MonoBehaviour {
 						GameObject.Find ("Track_Shop_Defense_" + (i+1).ToString ()).GetComponent<Animator> ().enabled = false;
 
 						GameObject.Find ("Track_Shop_Defense_" + (i+1).ToString ()).GetComponent<Image> ().color = Color.white;
-						GameObject.Find ("Track_Shop_Defense_" + (i+1).ToString ()).GetComponent<Image> ().sprite = _SpriteUnlocked;
+						if (int.Parse (Shop_MainCode.Dic_Weapon_Defense ["LevelSung_" + i.ToString ()]) > 0) GameObject.Find ("Track_Shop_Defense_" + (i+1).ToString ()).GetComponent<Image> ().sprite = _SpriteUnlocked;
 					}
 					catch
 					{

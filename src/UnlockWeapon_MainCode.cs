@@ -412,11 +412,9 @@ public class UnlockWeapon_MainCode : MonoBehaviour
 	{
 		// On Android the Escape key is the hardware back button, so pressing back here leaves the
 		// screen the same way the on-screen button does.
-		if ( Input.GetKey( KeyCode.Escape ) )
+		if ( Input.GetKeyDown( KeyCode.Escape ) )
 		{
-			// The back sound plays here, and Function_GoShop plays the same sound again before
-			// loading the shop.
-			GameObject.Find ("A_Sound(Clone)").GetComponent <Audio_MainCode>().Function_PlaySound (GameObject.Find ("A_Sound(Clone)").GetComponent <Audio_MainCode>().Sound_ButtonBack);
+			// Function_GoShop plays the back sound before loading the shop.
 			Function_GoShop();
 		}
 	}

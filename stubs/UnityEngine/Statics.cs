@@ -58,14 +58,21 @@ namespace UnityEngine
 	public static class Input
 	{
 		static readonly HashSet<KeyCode> _keys = new HashSet<KeyCode>();
+		static readonly Dictionary<KeyCode, int> _downFrame = new Dictionary<KeyCode, int>();
 		static readonly HashSet<int> _buttons = new HashSet<int>();
 
 		public static Vector3 mousePosition { get; set; }
 
 		public static bool GetKey(KeyCode key) { return _keys.Contains(key); }
+		/// <summary>True only in the first frame after the host pressed the key.</summary>
+		public static bool GetKeyDown(KeyCode key) { return _keys.Contains(key) && _downFrame[key] == Engine.FrameCount; }
 		public static bool GetMouseButton(int button) { return _buttons.Contains(button); }
 
-		public static void SetKey(KeyCode key, bool down) { if (down) _keys.Add(key); else _keys.Remove(key); }
+		public static void SetKey(KeyCode key, bool down)
+		{
+			if (down && _keys.Add(key)) _downFrame[key] = Engine.FrameCount + 1;
+			else if (!down) _keys.Remove(key);
+		}
 		public static void SetMouseButton(int button, bool down) { if (down) _buttons.Add(button); else _buttons.Remove(button); }
 
 		internal static void Clear() { _keys.Clear(); _buttons.Clear(); mousePosition = Vector3.zero; }

@@ -40,8 +40,13 @@ public class LevelSelectTests
 		LevelSelectScene.Build("Select_Level_2");
 		Input.SetKey(KeyCode.Escape, true);
 		Engine.Frame(0.1f);
-		Input.SetKey(KeyCode.Escape, false);
 		Assert.Equal("Sound_ButtonBack", Host.Sound.lastPlayed.name);
+		Assert.Equal("Select_Map", Application.loadedLevelName);
+
+		// The key still held on the map screen takes no second step back.
+		ChapterSelectScene.Build();
+		Engine.Frame(0.1f);
+		Engine.Frame(0.1f);
 		Assert.Equal("Select_Map", Application.loadedLevelName);
 	}
 }

@@ -196,8 +196,23 @@ public class ShopTests
 		Assert.Equal("_soundNoBullet", Sound());
 		Assert.Equal("580 $", Coins());
 
+		// A top-up short of a clip (6 rounds at 5, 5 rounds at 10) is sold only to a player who can pay.
+		Shop_MainCode.Dic_Weapon_Gun["SoDanHienCo_1"] = "90";
+		Shop_MainCode._CoinOfUser = GoogleAdmobMainCode._intRamdomCoin + 20;
+		vance.Function_BuyAmmo();
+		Assert.Equal("90", Shop_MainCode.Dic_Weapon_Gun["SoDanHienCo_1"]);
+		Right(1);
+		Shop_MainCode.Dic_Weapon_Canon["SoDanHienCo_0"] = "45";
+		ShopScene.Tile("Canon", 1).Function_BuyAmmo();
+		Assert.Equal("45", Shop_MainCode.Dic_Weapon_Canon["SoDanHienCo_0"]);
+		Assert.Equal(GoogleAdmobMainCode._intRamdomCoin + 20, Shop_MainCode._CoinOfUser);
+		Shop_MainCode._CoinOfUser += 30;
+		ShopScene.Tile("Canon", 1).Function_BuyAmmo();
+		Assert.Equal("50", Shop_MainCode.Dic_Weapon_Canon["SoDanHienCo_0"]);
+		Assert.Equal(GoogleAdmobMainCode._intRamdomCoin, Shop_MainCode._CoinOfUser);
+
 		new Gameplay_UnlockWeaponAndCharacter().Function_UnlockTracy();
-		Right(2);
+		Right(1);
 		Shop_Track_MainCode mine = ShopScene.Tile("Exploision", 1);
 		Shop_MainCode._CoinOfUser = GoogleAdmobMainCode._intRamdomCoin + 60;
 		mine.Function_BuyAmmo();

@@ -129,9 +129,11 @@ public class StartMenuOptionsTests
 	{
 		SlashScene.FirstStart();
 		PlayerPrefs.SetString("unlockTom", "yes");
+		File.WriteAllText(ModuleClass._pathXml_LevelConfig_1, "<LevelConfig/>");
 		OptionScene().Function_ResetAllData();
 		foreach (string name in SlashScene.SaveFiles)
 			Assert.False(File.Exists(Path.Combine(Host.DataPath, name + ".xml")));
+		Assert.False(File.Exists(ModuleClass._pathXml_LevelConfig_1));
 		Assert.Equal("", PlayerPrefs.GetString("unlockTom"));
 		Engine.Frame(0.1f);
 		Assert.Equal("Slash", Application.loadedLevelName);
@@ -151,6 +153,7 @@ public class StartMenuOptionsTests
 
 		Assert.Contains("Ad banner shown", Console(ads.ShowBanner));
 		Assert.Contains("Ad banner hidden", Console(ads.HideBanner));
+		Assert.Contains("Ad banner destroyed", Console(ads.ShowBanner));
 		int shown = InterstitialAd.ShownCount;
 		ads.ShowInterstitial();
 		ads.ShowInterstitial();

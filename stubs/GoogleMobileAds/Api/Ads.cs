@@ -33,6 +33,7 @@ namespace GoogleMobileAds.Api
 		public void LoadAd(AdRequest request) { }
 		public void Show() { Console.WriteLine("Ad banner shown: " + _adUnitId); }
 		public void Hide() { Console.WriteLine("Ad banner hidden: " + _adUnitId); }
+		public void Destroy() { Console.WriteLine("Ad banner destroyed: " + _adUnitId); }
 	}
 
 	public class InterstitialAd
@@ -48,5 +49,6 @@ namespace GoogleMobileAds.Api
 		public void LoadAd(AdRequest request) { _loaded = true; }
 		public bool IsLoaded() { return _loaded; }
 		public void Show() { ShownCount++; Console.WriteLine("Ad interstitial shown: " + _adUnitId); }
+		public void Destroy() { Console.WriteLine("Ad interstitial destroyed: " + _adUnitId); }
 	}
 }
