@@ -20,6 +20,13 @@ public class GameplayTests
 		return GameplayScene.Build();
 	}
 
+	/// <summary>Tom, the cannon soldier, unlocked and chosen, as the unlock screen leaves him.</summary>
+	static void UnlockTom()
+	{
+		PlayerPrefs.SetString("unlockTom", ClassEnCryptDecrypt.Funtionc_Encrypt("yes"));
+		PlayerPrefs.SetString("chooseTom", "had");
+	}
+
 	static string Label(string name) { return GameObject.Find(name).GetComponentInChildren<Text>().text; }
 
 	static XmlElement Save(string path)
@@ -166,8 +173,7 @@ public class GameplayTests
 	[Fact]
 	public void ATiaCannonShotTakesTheCannonsDamageFromAZombieAndABossAndFliesOn()
 	{
-		PlayerPrefs.SetString("unlockTom", ClassEnCryptDecrypt.Funtionc_Encrypt("yes"));
-		PlayerPrefs.SetString("chooseTom", "had");
+		UnlockTom();
 		GameplayScene s = Open("World1", 2);
 		Shop_Track_MainCode.DuocSuDung_Canon = 2;
 		Assert.True(s.Until(() => s.Target() != null && s.Target().transform.position.x < 4, 10));
@@ -220,8 +226,7 @@ public class GameplayTests
 	[Fact]
 	public void CannonFiveAimsFromTheStartOfTheCannonPath()
 	{
-		PlayerPrefs.SetString("unlockTom", ClassEnCryptDecrypt.Funtionc_Encrypt("yes"));
-		PlayerPrefs.SetString("chooseTom", "had");
+		UnlockTom();
 		GameplayScene s = Open("World1", 2);
 		Shop_Track_MainCode.DuocSuDung_Canon = 5;
 		new GameObject("Path 1").transform.position = new Vector3(-6, 1, 0);
@@ -236,8 +241,7 @@ public class GameplayTests
 	[Fact]
 	public void GunAndCannonSpendClipAndStockReloadAndAnEmptyGunFallsBackToTheSidearm()
 	{
-		PlayerPrefs.SetString("unlockTom", ClassEnCryptDecrypt.Funtionc_Encrypt("yes"));
-		PlayerPrefs.SetString("chooseTom", "had");
+		UnlockTom();
 		Shop_Track_MainCode.DuocSuDung_Gun = 2;
 		Shop_MainCode.Dic_Weapon_Gun["SoDanHienCo_1"] = "15";
 		Shop_MainCode.Dic_Weapon_Canon["SoDanToiDaTrongBang_0"] = "2";
