@@ -1,11 +1,12 @@
-// Job 8's scenes: a won level in "Gameplay" (only what Gameplay_Button and the win screen use),
-// "NewWeapon", "NewChap", and the shop's own load of the save files (its Awake on a minimal object).
+// The scenes after a level: a won level in "Gameplay" (only what Gameplay_Button and the win
+// screen use), "NewWeapon", "NewChap", and the shop's own load of the save files (its Awake on a
+// minimal object).
 using UnityEngine;
 using UnityEngine.UI;
 
 public static class AfterLevelScene
 {
-	/// <summary>First start, then the scenes this job opens are built as the stand-in loads them.</summary>
+	/// <summary>First start, then the scenes after a level are built as the stand-in loads them.</summary>
 	public static void Start()
 	{
 		Host.Reset();

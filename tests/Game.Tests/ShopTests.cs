@@ -1,4 +1,4 @@
-// Job 6: the shop, from the saves the first start leaves, through its buttons, and back.
+// The shop, from the saves the first start leaves, through its buttons, and back.
 using System.Xml;
 using UnityEngine;
 using UnityEngine.UI;

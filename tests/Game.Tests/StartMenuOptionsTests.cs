@@ -6,7 +6,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>Jobs 1, 2, 3 and 9: the first start, the menu, the options and the ad helper.</summary>
+/// <summary>The first start, the menu, the options and the ad helper.</summary>
 public class StartMenuOptionsTests
 {
 	public StartMenuOptionsTests() { Host.Reset(); }
