@@ -92,7 +92,7 @@ public class BulletGunMove : MonoBehaviour {
 	}
 	// Update is called once per frame
 	void Update () {
-		Functino_BulletMove ();
+		Function_BulletMove ();
 		
 		// Only x and y are compared, so a z offset does not keep the shot flying.
 		if ((Vector2)transform.position == (Vector2)_newPoision) {
@@ -113,7 +113,7 @@ public class BulletGunMove : MonoBehaviour {
 			Destroy (gameObject);
 		}
 	}
-	void Functino_BulletMove () {
+	void Function_BulletMove () {
 		
 		if (_name == "Player_Gun") {
 			transform.position = Vector3.MoveTowards (transform.position,_newPoision, _speed * Time.deltaTime);

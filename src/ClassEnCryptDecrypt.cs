@@ -11,15 +11,15 @@ public class ClassEnCryptDecrypt {
 
 	private const string _keyDefault = "zombie-defense-save";
 
-	public static string Funtionc_Encrypt (string _text) {
-		return Funtionc_EncryptWithKEY (_text, _keyDefault);
+	public static string Function_Encrypt (string _text) {
+		return Function_EncryptWithKEY (_text, _keyDefault);
 	}
 
 	public static string Function_Decrypt (string _text) {
 		return Function_DecryptWithKEY (_text, _keyDefault);
 	}
 
-	public static string Funtionc_EncryptWithKEY (string _text, string _key) {
+	public static string Function_EncryptWithKEY (string _text, string _key) {
 		using (Aes _aes = Function_CreateAes (_key)) {
 			byte[] _plain = Encoding.UTF8.GetBytes (_text);
 			return Convert.ToBase64String (_aes.CreateEncryptor ().TransformFinalBlock (_plain, 0, _plain.Length));

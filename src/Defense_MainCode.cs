@@ -373,7 +373,7 @@ public class Defense_MainCode : MonoBehaviour
                 // The key is the file path followed by the 0-based index, so level 5 uses the path
                 // plus "4". Reading it back needs the same path string.
                 if (_star > int.Parse(ClassEnCryptDecrypt.Function_DecryptWithKEY(childNode.InnerText, ModuleClass._pathXml_MapLevel_1 + (Selec_Level._levelGameplay - 1))))
-                    childNode.InnerText = ClassEnCryptDecrypt.Funtionc_EncryptWithKEY(_star.ToString(), ModuleClass._pathXml_MapLevel_1 + (Selec_Level._levelGameplay - 1));
+                    childNode.InnerText = ClassEnCryptDecrypt.Function_EncryptWithKEY(_star.ToString(), ModuleClass._pathXml_MapLevel_1 + (Selec_Level._levelGameplay - 1));
                 xmlDoc.Save(ModuleClass._pathXml_MapLevel_1);
 
 
@@ -389,7 +389,7 @@ public class Defense_MainCode : MonoBehaviour
                     // Child n of the selection root holds the unlock state of world n + 1, keyed
                     // "map" + n.
                     XmlNode childNode1 = root1.ChildNodes[1];
-                    childNode1.InnerText = ClassEnCryptDecrypt.Funtionc_EncryptWithKEY("open", "map1");
+                    childNode1.InnerText = ClassEnCryptDecrypt.Function_EncryptWithKEY("open", "map1");
                     xmlDoc1.Save(ModuleClass._pathXml_MapSelection);
 
                 }
@@ -403,7 +403,7 @@ public class Defense_MainCode : MonoBehaviour
                 XmlElement root2 = xmlDoc.DocumentElement;
                 XmlNode childNode2 = root2.ChildNodes[(int)Selec_Level._levelGameplay - 1];
                 if (_star > int.Parse(ClassEnCryptDecrypt.Function_DecryptWithKEY(childNode2.InnerText, ModuleClass._pathXml_MapLevel_2 + (Selec_Level._levelGameplay - 1))))
-                    childNode2.InnerText = ClassEnCryptDecrypt.Funtionc_EncryptWithKEY(_star.ToString(), ModuleClass._pathXml_MapLevel_2 + (Selec_Level._levelGameplay - 1));
+                    childNode2.InnerText = ClassEnCryptDecrypt.Function_EncryptWithKEY(_star.ToString(), ModuleClass._pathXml_MapLevel_2 + (Selec_Level._levelGameplay - 1));
                 xmlDoc.Save(ModuleClass._pathXml_MapLevel_2);
 
                 // map selection
@@ -416,7 +416,7 @@ public class Defense_MainCode : MonoBehaviour
 
                     XmlElement root3 = xmlDoc2.DocumentElement;
                     XmlNode childNode3 = root3.ChildNodes[2];
-                    childNode3.InnerText = ClassEnCryptDecrypt.Funtionc_EncryptWithKEY("open", "map2");
+                    childNode3.InnerText = ClassEnCryptDecrypt.Function_EncryptWithKEY("open", "map2");
                     xmlDoc2.Save(ModuleClass._pathXml_MapSelection);
 
                 }
@@ -430,7 +430,7 @@ public class Defense_MainCode : MonoBehaviour
                 XmlElement root4 = xmlDoc.DocumentElement;
                 XmlNode childNode4 = root4.ChildNodes[(int)Selec_Level._levelGameplay - 1];
                 if (_star > int.Parse(ClassEnCryptDecrypt.Function_DecryptWithKEY(childNode4.InnerText, ModuleClass._pathXml_MapLevel_3 + (Selec_Level._levelGameplay - 1))))
-                    childNode4.InnerText = ClassEnCryptDecrypt.Funtionc_EncryptWithKEY(_star.ToString(), ModuleClass._pathXml_MapLevel_3 + (Selec_Level._levelGameplay - 1));
+                    childNode4.InnerText = ClassEnCryptDecrypt.Function_EncryptWithKEY(_star.ToString(), ModuleClass._pathXml_MapLevel_3 + (Selec_Level._levelGameplay - 1));
                 xmlDoc.Save(ModuleClass._pathXml_MapLevel_3);
 
                 // map selection
@@ -443,7 +443,7 @@ public class Defense_MainCode : MonoBehaviour
 
                     XmlElement root5 = xmlDoc3.DocumentElement;
                     XmlNode childNode5 = root5.ChildNodes[3];
-                    childNode5.InnerText = ClassEnCryptDecrypt.Funtionc_EncryptWithKEY("open", "map3");
+                    childNode5.InnerText = ClassEnCryptDecrypt.Function_EncryptWithKEY("open", "map3");
                     xmlDoc3.Save(ModuleClass._pathXml_MapSelection);
 
                 }
@@ -457,7 +457,7 @@ public class Defense_MainCode : MonoBehaviour
                 XmlElement root6 = xmlDoc.DocumentElement;
                 XmlNode childNode6 = root6.ChildNodes[(int)Selec_Level._levelGameplay - 1];
                 if (_star > int.Parse(ClassEnCryptDecrypt.Function_DecryptWithKEY(childNode6.InnerText, ModuleClass._pathXml_MapLevel_4 + (Selec_Level._levelGameplay - 1))))
-                    childNode6.InnerText = ClassEnCryptDecrypt.Funtionc_EncryptWithKEY(_star.ToString(), ModuleClass._pathXml_MapLevel_4 + (Selec_Level._levelGameplay - 1));
+                    childNode6.InnerText = ClassEnCryptDecrypt.Function_EncryptWithKEY(_star.ToString(), ModuleClass._pathXml_MapLevel_4 + (Selec_Level._levelGameplay - 1));
                 xmlDoc.Save(ModuleClass._pathXml_MapLevel_4);
 
                 // map selection
@@ -470,7 +470,7 @@ public class Defense_MainCode : MonoBehaviour
 
                     XmlElement root7 = xmlDoc4.DocumentElement;
                     XmlNode childNode7 = root7.ChildNodes[4];
-                    childNode7.InnerText = ClassEnCryptDecrypt.Funtionc_EncryptWithKEY("open", "map4");
+                    childNode7.InnerText = ClassEnCryptDecrypt.Function_EncryptWithKEY("open", "map4");
                     xmlDoc4.Save(ModuleClass._pathXml_MapSelection);
 
                 }
@@ -483,7 +483,7 @@ public class Defense_MainCode : MonoBehaviour
                 XmlElement root8 = xmlDoc.DocumentElement;
                 XmlNode childNode8 = root8.ChildNodes[(int)Selec_Level._levelGameplay - 1];
                 if (_star > int.Parse(ClassEnCryptDecrypt.Function_DecryptWithKEY(childNode8.InnerText, ModuleClass._pathXml_MapLevel_5 + (Selec_Level._levelGameplay - 1))))
-                    childNode8.InnerText = ClassEnCryptDecrypt.Funtionc_EncryptWithKEY(_star.ToString(), ModuleClass._pathXml_MapLevel_5 + (Selec_Level._levelGameplay - 1));
+                    childNode8.InnerText = ClassEnCryptDecrypt.Function_EncryptWithKEY(_star.ToString(), ModuleClass._pathXml_MapLevel_5 + (Selec_Level._levelGameplay - 1));
                 xmlDoc.Save(ModuleClass._pathXml_MapLevel_5);
 
                 // map selection
@@ -496,7 +496,7 @@ public class Defense_MainCode : MonoBehaviour
 
                     XmlElement root9 = xmlDoc5.DocumentElement;
                     XmlNode childNode9 = root9.ChildNodes[5];
-                    childNode9.InnerText = ClassEnCryptDecrypt.Funtionc_EncryptWithKEY("open", "map5");
+                    childNode9.InnerText = ClassEnCryptDecrypt.Function_EncryptWithKEY("open", "map5");
                     xmlDoc5.Save(ModuleClass._pathXml_MapSelection);
 
                 }
@@ -510,7 +510,7 @@ public class Defense_MainCode : MonoBehaviour
                 XmlElement root10 = xmlDoc.DocumentElement;
                 XmlNode childNode10 = root10.ChildNodes[(int)Selec_Level._levelGameplay - 1];
                 if (_star > int.Parse(ClassEnCryptDecrypt.Function_DecryptWithKEY(childNode10.InnerText, ModuleClass._pathXml_MapLevel_6 + (Selec_Level._levelGameplay - 1))))
-                    childNode10.InnerText = ClassEnCryptDecrypt.Funtionc_EncryptWithKEY(_star.ToString(), ModuleClass._pathXml_MapLevel_6 + (Selec_Level._levelGameplay - 1));
+                    childNode10.InnerText = ClassEnCryptDecrypt.Function_EncryptWithKEY(_star.ToString(), ModuleClass._pathXml_MapLevel_6 + (Selec_Level._levelGameplay - 1));
                 xmlDoc.Save(ModuleClass._pathXml_MapLevel_6);
                 break;
         }

@@ -40,7 +40,7 @@ public class EnCode_MainCode : MonoBehaviour
                 XmlNode xmlNode = root.ChildNodes[i];
                 // Each child uses its own key from its position, so reordering the children would
                 // pair values with the wrong keys.
-                xmlNode.InnerText = ClassEnCryptDecrypt.Funtionc_EncryptWithKEY(xmlNode.InnerText, "map" + i.ToString());
+                xmlNode.InnerText = ClassEnCryptDecrypt.Function_EncryptWithKEY(xmlNode.InnerText, "map" + i.ToString());
             }
             xmlDoc.Save(ModuleClass._pathXml_MapSelection);
         }
@@ -60,7 +60,7 @@ public class EnCode_MainCode : MonoBehaviour
                 XmlNode xmlNode = root.ChildNodes[i];
                 // The key is the file path plus the child index, so the same file read from a
                 // different path gets different keys.
-                xmlNode.InnerText = ClassEnCryptDecrypt.Funtionc_EncryptWithKEY(xmlNode.InnerText, _link + i.ToString());
+                xmlNode.InnerText = ClassEnCryptDecrypt.Function_EncryptWithKEY(xmlNode.InnerText, _link + i.ToString());
             }
             xmlDoc.Save(_link);
         }
@@ -78,7 +78,7 @@ public class EnCode_MainCode : MonoBehaviour
         {
             root.Attributes["enc"].InnerText = "nq99wh";
 
-            _XmlNode.InnerText = ClassEnCryptDecrypt.Funtionc_Encrypt(_XmlNode.InnerText);
+            _XmlNode.InnerText = ClassEnCryptDecrypt.Function_Encrypt(_XmlNode.InnerText);
 
             xmlDoc.Save(ModuleClass._pathCoinUser);
         }
@@ -97,7 +97,7 @@ public class EnCode_MainCode : MonoBehaviour
                 XmlNode xmlNode = root.ChildNodes[i];
                 for (int j = 0; j <= xmlNode.ChildNodes.Count - 1; j++)
                 {
-                    xmlNode.ChildNodes[j].InnerText = ClassEnCryptDecrypt.Funtionc_Encrypt(xmlNode.ChildNodes[j].InnerText);
+                    xmlNode.ChildNodes[j].InnerText = ClassEnCryptDecrypt.Function_Encrypt(xmlNode.ChildNodes[j].InnerText);
                 }
             }
         }

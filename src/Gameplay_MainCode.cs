@@ -187,7 +187,7 @@ public class Gameplay_MainCode : MonoBehaviour {
 			Function_Zombie();
 		}
 		// While a screen is shown, both shot permissions are cleared and the shooting animation
-		// stops. Function_AllowShowGun still counts down, but it waits to re-arm until the screen
+		// stops. Function_AllowShotGun still counts down, but it waits to re-arm until the screen
 		// is closed.
 		if(_ShowScreen==false)
 		{
@@ -199,8 +199,8 @@ public class Gameplay_MainCode : MonoBehaviour {
 			GameObject.Find(_SolderName).GetComponent<Animator>().SetBool("shot",false);
 		}
 		
-		Function_AllowShowGun();
-		Function_AllowShowCanon();
+		Function_AllowShotGun();
+		Function_AllowShotCanon();
 		
 	}
 	
@@ -403,7 +403,7 @@ public class Gameplay_MainCode : MonoBehaviour {
 		Instantiate(Resources.Load<GameObject>("7_Prefab/Pre_Defense/Pre_Defense_"+Shop_Track_MainCode.DuocSuDung_Defense),GameObject.Find("DefensePoision").transform.position,Quaternion.identity);
 	}
 	
-	void Function_AllowShowGun()
+	void Function_AllowShotGun()
 	{
 		if(_allowShotGun==false)
 		{
@@ -438,7 +438,7 @@ public class Gameplay_MainCode : MonoBehaviour {
 		}
 	}
 	
-	void Function_AllowShowCanon()
+	void Function_AllowShotCanon()
 	{
 		if(_allowShotCanon==false)
 		{
@@ -483,7 +483,7 @@ public class Gameplay_MainCode : MonoBehaviour {
 						GameObject.Find("IconWeapon").GetComponentInChildren<Text>().text=_soDanToiDaTrongBangGun.ToString()+" / "+Shop_MainCode.Dic_Weapon_Gun["SoDanHienCo_" + (Shop_Track_MainCode.DuocSuDung_Gun-1).ToString()];
 						// When the magazine is empty, shooting locks and the magazine is refilled
 						// to the lesser of the stock and the clip size. The refill takes effect
-						// once Function_AllowShowGun re-arms.
+						// once Function_AllowShotGun re-arms.
 						if(_soDanToiDaTrongBangGun==0)
 						{
 					

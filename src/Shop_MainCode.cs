@@ -74,12 +74,12 @@ public class Shop_MainCode : MonoBehaviour {
 		// A missing or unreadable flag is replaced by an encrypted "no". Later checks then only
 		// need to test for "yes".
 		if (ClassEnCryptDecrypt.Function_Decrypt (PlayerPrefs.GetString ("unlockTom")) != "yes") {
-			PlayerPrefs.SetString("unlockTom",ClassEnCryptDecrypt.Funtionc_Encrypt("no"));
+			PlayerPrefs.SetString("unlockTom",ClassEnCryptDecrypt.Function_Encrypt("no"));
 		} else {
 
 		}
 		if (ClassEnCryptDecrypt.Function_Decrypt (PlayerPrefs.GetString ("unlockTracy")) != "yes") {
-			PlayerPrefs.SetString ("unlockTracy", ClassEnCryptDecrypt.Funtionc_Encrypt ("no"));
+			PlayerPrefs.SetString ("unlockTracy", ClassEnCryptDecrypt.Function_Encrypt ("no"));
 		} else {
 			
 		}
@@ -252,16 +252,16 @@ public class Shop_MainCode : MonoBehaviour {
 					_numUseWeaponGun = i;
 				}    
 			} else {
-				Item.ChildNodes [0].InnerText = ClassEnCryptDecrypt.Funtionc_Encrypt (Dic_Weapon_Gun ["TenSung_" + i.ToString ()]);
-				Item.ChildNodes [1].InnerText = ClassEnCryptDecrypt.Funtionc_Encrypt (Dic_Weapon_Gun ["NoiDung_" + i.ToString ()]);
-				Item.ChildNodes [2].InnerText = ClassEnCryptDecrypt.Funtionc_Encrypt (Dic_Weapon_Gun ["GiaUnlock_" + i.ToString ()]);
-				Item.ChildNodes [3].InnerText = ClassEnCryptDecrypt.Funtionc_Encrypt (Dic_Weapon_Gun ["GiaUpgrade_" + i.ToString ()]);
-				Item.ChildNodes [4].InnerText = ClassEnCryptDecrypt.Funtionc_Encrypt (Dic_Weapon_Gun ["GiaBangDan_" + i.ToString ()]);
-				Item.ChildNodes [5].InnerText = ClassEnCryptDecrypt.Funtionc_Encrypt (Dic_Weapon_Gun ["LevelSung_" + i.ToString ()]);
-				Item.ChildNodes [8].InnerText = ClassEnCryptDecrypt.Funtionc_Encrypt (Dic_Weapon_Gun ["SoDanHienCo_" + i.ToString ()]);
-				Item.ChildNodes [13].InnerText = ClassEnCryptDecrypt.Funtionc_Encrypt (Dic_Weapon_Gun ["UnlockOLevel_" + i.ToString ()]);
-				Item.ChildNodes [14].InnerText = ClassEnCryptDecrypt.Funtionc_Encrypt (Dic_Weapon_Gun ["Use_" + i.ToString ()]);
-				Item.ChildNodes [9].InnerText = ClassEnCryptDecrypt.Funtionc_Encrypt (Dic_Weapon_Gun ["SatThuong_" + i.ToString ()]);
+				Item.ChildNodes [0].InnerText = ClassEnCryptDecrypt.Function_Encrypt (Dic_Weapon_Gun ["TenSung_" + i.ToString ()]);
+				Item.ChildNodes [1].InnerText = ClassEnCryptDecrypt.Function_Encrypt (Dic_Weapon_Gun ["NoiDung_" + i.ToString ()]);
+				Item.ChildNodes [2].InnerText = ClassEnCryptDecrypt.Function_Encrypt (Dic_Weapon_Gun ["GiaUnlock_" + i.ToString ()]);
+				Item.ChildNodes [3].InnerText = ClassEnCryptDecrypt.Function_Encrypt (Dic_Weapon_Gun ["GiaUpgrade_" + i.ToString ()]);
+				Item.ChildNodes [4].InnerText = ClassEnCryptDecrypt.Function_Encrypt (Dic_Weapon_Gun ["GiaBangDan_" + i.ToString ()]);
+				Item.ChildNodes [5].InnerText = ClassEnCryptDecrypt.Function_Encrypt (Dic_Weapon_Gun ["LevelSung_" + i.ToString ()]);
+				Item.ChildNodes [8].InnerText = ClassEnCryptDecrypt.Function_Encrypt (Dic_Weapon_Gun ["SoDanHienCo_" + i.ToString ()]);
+				Item.ChildNodes [13].InnerText = ClassEnCryptDecrypt.Function_Encrypt (Dic_Weapon_Gun ["UnlockOLevel_" + i.ToString ()]);
+				Item.ChildNodes [14].InnerText = ClassEnCryptDecrypt.Function_Encrypt (Dic_Weapon_Gun ["Use_" + i.ToString ()]);
+				Item.ChildNodes [9].InnerText = ClassEnCryptDecrypt.Function_Encrypt (Dic_Weapon_Gun ["SatThuong_" + i.ToString ()]);
 				// The document is written after each item. The last write contains all the updated
 				// items.
 				doc.Save (ModuleClass._pathXml_Weapon_Gun);
@@ -298,16 +298,16 @@ public class Shop_MainCode : MonoBehaviour {
 					_numUseWeaponCanon = i;
 				}   
 			} else {
-				Item.ChildNodes [0].InnerText = ClassEnCryptDecrypt.Funtionc_Encrypt (Dic_Weapon_Canon ["TenSung_" + i.ToString ()]);
-				Item.ChildNodes [1].InnerText = ClassEnCryptDecrypt.Funtionc_Encrypt (Dic_Weapon_Canon ["NoiDung_" + i.ToString ()]);
-				Item.ChildNodes [2].InnerText = ClassEnCryptDecrypt.Funtionc_Encrypt (Dic_Weapon_Canon ["GiaUnlock_" + i.ToString ()]);
-				Item.ChildNodes [3].InnerText = ClassEnCryptDecrypt.Funtionc_Encrypt (Dic_Weapon_Canon ["GiaUpgrade_" + i.ToString ()]);
-				Item.ChildNodes [4].InnerText = ClassEnCryptDecrypt.Funtionc_Encrypt (Dic_Weapon_Canon ["GiaBangDan_" + i.ToString ()]);
-				Item.ChildNodes [5].InnerText = ClassEnCryptDecrypt.Funtionc_Encrypt (Dic_Weapon_Canon ["LevelSung_" + i.ToString ()]);
-				Item.ChildNodes [8].InnerText = ClassEnCryptDecrypt.Funtionc_Encrypt (Dic_Weapon_Canon ["SoDanHienCo_" + i.ToString ()]);
-				Item.ChildNodes [13].InnerText = ClassEnCryptDecrypt.Funtionc_Encrypt (Dic_Weapon_Canon ["UnlockOLevel_" + i.ToString ()]);
-				Item.ChildNodes [14].InnerText = ClassEnCryptDecrypt.Funtionc_Encrypt (Dic_Weapon_Canon ["Use_" + i.ToString ()]);
-				Item.ChildNodes [9].InnerText = ClassEnCryptDecrypt.Funtionc_Encrypt (Dic_Weapon_Canon ["SatThuong_" + i.ToString ()]);
+				Item.ChildNodes [0].InnerText = ClassEnCryptDecrypt.Function_Encrypt (Dic_Weapon_Canon ["TenSung_" + i.ToString ()]);
+				Item.ChildNodes [1].InnerText = ClassEnCryptDecrypt.Function_Encrypt (Dic_Weapon_Canon ["NoiDung_" + i.ToString ()]);
+				Item.ChildNodes [2].InnerText = ClassEnCryptDecrypt.Function_Encrypt (Dic_Weapon_Canon ["GiaUnlock_" + i.ToString ()]);
+				Item.ChildNodes [3].InnerText = ClassEnCryptDecrypt.Function_Encrypt (Dic_Weapon_Canon ["GiaUpgrade_" + i.ToString ()]);
+				Item.ChildNodes [4].InnerText = ClassEnCryptDecrypt.Function_Encrypt (Dic_Weapon_Canon ["GiaBangDan_" + i.ToString ()]);
+				Item.ChildNodes [5].InnerText = ClassEnCryptDecrypt.Function_Encrypt (Dic_Weapon_Canon ["LevelSung_" + i.ToString ()]);
+				Item.ChildNodes [8].InnerText = ClassEnCryptDecrypt.Function_Encrypt (Dic_Weapon_Canon ["SoDanHienCo_" + i.ToString ()]);
+				Item.ChildNodes [13].InnerText = ClassEnCryptDecrypt.Function_Encrypt (Dic_Weapon_Canon ["UnlockOLevel_" + i.ToString ()]);
+				Item.ChildNodes [14].InnerText = ClassEnCryptDecrypt.Function_Encrypt (Dic_Weapon_Canon ["Use_" + i.ToString ()]);
+				Item.ChildNodes [9].InnerText = ClassEnCryptDecrypt.Function_Encrypt (Dic_Weapon_Canon ["SatThuong_" + i.ToString ()]);
 				doc.Save (ModuleClass._pathXml_Weapon_Canon);
 			}
 		}
@@ -341,16 +341,16 @@ public class Shop_MainCode : MonoBehaviour {
 					_numUseWeaponExploision = i;
 				}    
 			} else {
-				Item.ChildNodes [0].InnerText = ClassEnCryptDecrypt.Funtionc_Encrypt (Dic_Weapon_Exploision ["TenSung_" + i.ToString ()]);
-				Item.ChildNodes [1].InnerText = ClassEnCryptDecrypt.Funtionc_Encrypt (Dic_Weapon_Exploision ["NoiDung_" + i.ToString ()]);
-				Item.ChildNodes [2].InnerText = ClassEnCryptDecrypt.Funtionc_Encrypt (Dic_Weapon_Exploision ["GiaUnlock_" + i.ToString ()]);
-				Item.ChildNodes [3].InnerText = ClassEnCryptDecrypt.Funtionc_Encrypt (Dic_Weapon_Exploision ["GiaUpgrade_" + i.ToString ()]);
-				Item.ChildNodes [4].InnerText = ClassEnCryptDecrypt.Funtionc_Encrypt (Dic_Weapon_Exploision ["GiaBangDan_" + i.ToString ()]);
-				Item.ChildNodes [5].InnerText = ClassEnCryptDecrypt.Funtionc_Encrypt (Dic_Weapon_Exploision ["LevelSung_" + i.ToString ()]);
-				Item.ChildNodes [11].InnerText = ClassEnCryptDecrypt.Funtionc_Encrypt (Dic_Weapon_Exploision ["UnlockOLevel_" + i.ToString ()]);
-				Item.ChildNodes [12].InnerText = ClassEnCryptDecrypt.Funtionc_Encrypt (Dic_Weapon_Exploision ["Use_" + i.ToString ()]);
-				Item.ChildNodes [13].InnerText = ClassEnCryptDecrypt.Funtionc_Encrypt (Dic_Weapon_Exploision ["SoDanHienCo_" + i.ToString ()]);
-				Item.ChildNodes [7].InnerText = ClassEnCryptDecrypt.Funtionc_Encrypt (Dic_Weapon_Exploision ["SatThuong_" + i.ToString ()]);
+				Item.ChildNodes [0].InnerText = ClassEnCryptDecrypt.Function_Encrypt (Dic_Weapon_Exploision ["TenSung_" + i.ToString ()]);
+				Item.ChildNodes [1].InnerText = ClassEnCryptDecrypt.Function_Encrypt (Dic_Weapon_Exploision ["NoiDung_" + i.ToString ()]);
+				Item.ChildNodes [2].InnerText = ClassEnCryptDecrypt.Function_Encrypt (Dic_Weapon_Exploision ["GiaUnlock_" + i.ToString ()]);
+				Item.ChildNodes [3].InnerText = ClassEnCryptDecrypt.Function_Encrypt (Dic_Weapon_Exploision ["GiaUpgrade_" + i.ToString ()]);
+				Item.ChildNodes [4].InnerText = ClassEnCryptDecrypt.Function_Encrypt (Dic_Weapon_Exploision ["GiaBangDan_" + i.ToString ()]);
+				Item.ChildNodes [5].InnerText = ClassEnCryptDecrypt.Function_Encrypt (Dic_Weapon_Exploision ["LevelSung_" + i.ToString ()]);
+				Item.ChildNodes [11].InnerText = ClassEnCryptDecrypt.Function_Encrypt (Dic_Weapon_Exploision ["UnlockOLevel_" + i.ToString ()]);
+				Item.ChildNodes [12].InnerText = ClassEnCryptDecrypt.Function_Encrypt (Dic_Weapon_Exploision ["Use_" + i.ToString ()]);
+				Item.ChildNodes [13].InnerText = ClassEnCryptDecrypt.Function_Encrypt (Dic_Weapon_Exploision ["SoDanHienCo_" + i.ToString ()]);
+				Item.ChildNodes [7].InnerText = ClassEnCryptDecrypt.Function_Encrypt (Dic_Weapon_Exploision ["SatThuong_" + i.ToString ()]);
 				doc.Save (ModuleClass._pathXml_Weapon_Exploision);
 			}
 		}
@@ -379,14 +379,14 @@ public class Shop_MainCode : MonoBehaviour {
 					_numUseWeaponDefense = i;
 				}    
 			} else {
-				Item.ChildNodes [0].InnerText = ClassEnCryptDecrypt.Funtionc_Encrypt (Dic_Weapon_Defense ["TenSung_" + i.ToString ()]);
-				Item.ChildNodes [1].InnerText = ClassEnCryptDecrypt.Funtionc_Encrypt (Dic_Weapon_Defense ["NoiDung_" + i.ToString ()]);
-				Item.ChildNodes [2].InnerText = ClassEnCryptDecrypt.Funtionc_Encrypt (Dic_Weapon_Defense ["GiaUnlock_" + i.ToString ()]);
-				Item.ChildNodes [3].InnerText = ClassEnCryptDecrypt.Funtionc_Encrypt (Dic_Weapon_Defense ["GiaUpgrade_" + i.ToString ()]);
-				Item.ChildNodes [4].InnerText = ClassEnCryptDecrypt.Funtionc_Encrypt (Dic_Weapon_Defense ["LevelSung_" + i.ToString ()]);
-				Item.ChildNodes [7].InnerText = ClassEnCryptDecrypt.Funtionc_Encrypt (Dic_Weapon_Defense ["UnlockOLevel_" + i.ToString ()]);
-				Item.ChildNodes [8].InnerText = ClassEnCryptDecrypt.Funtionc_Encrypt (Dic_Weapon_Defense ["Use_" + i.ToString ()]);
-				Item.ChildNodes [5].InnerText = ClassEnCryptDecrypt.Funtionc_Encrypt (Dic_Weapon_Defense ["Power_" + i.ToString ()]);
+				Item.ChildNodes [0].InnerText = ClassEnCryptDecrypt.Function_Encrypt (Dic_Weapon_Defense ["TenSung_" + i.ToString ()]);
+				Item.ChildNodes [1].InnerText = ClassEnCryptDecrypt.Function_Encrypt (Dic_Weapon_Defense ["NoiDung_" + i.ToString ()]);
+				Item.ChildNodes [2].InnerText = ClassEnCryptDecrypt.Function_Encrypt (Dic_Weapon_Defense ["GiaUnlock_" + i.ToString ()]);
+				Item.ChildNodes [3].InnerText = ClassEnCryptDecrypt.Function_Encrypt (Dic_Weapon_Defense ["GiaUpgrade_" + i.ToString ()]);
+				Item.ChildNodes [4].InnerText = ClassEnCryptDecrypt.Function_Encrypt (Dic_Weapon_Defense ["LevelSung_" + i.ToString ()]);
+				Item.ChildNodes [7].InnerText = ClassEnCryptDecrypt.Function_Encrypt (Dic_Weapon_Defense ["UnlockOLevel_" + i.ToString ()]);
+				Item.ChildNodes [8].InnerText = ClassEnCryptDecrypt.Function_Encrypt (Dic_Weapon_Defense ["Use_" + i.ToString ()]);
+				Item.ChildNodes [5].InnerText = ClassEnCryptDecrypt.Function_Encrypt (Dic_Weapon_Defense ["Power_" + i.ToString ()]);
 				doc.Save (ModuleClass._pathXml_Weapon_Defense);
 			}
 		}
@@ -406,7 +406,7 @@ public class Shop_MainCode : MonoBehaviour {
 			// int.Parse throws if the decrypted text is not an integer.
 			_CoinOfUser =  int.Parse(ClassEnCryptDecrypt.Function_Decrypt(Item.InnerText)) + GoogleAdmobMainCode._intRamdomCoin; 
 		} else {
-			Item.InnerText = ClassEnCryptDecrypt.Funtionc_Encrypt (((_CoinOfUser - GoogleAdmobMainCode._intRamdomCoin)).ToString());
+			Item.InnerText = ClassEnCryptDecrypt.Function_Encrypt (((_CoinOfUser - GoogleAdmobMainCode._intRamdomCoin)).ToString());
 			doc.Save(ModuleClass._pathCoinUser);
 		}
 		// This is a static method, so it may run where no Text_Coin exists. GameObject.Find then

@@ -9,13 +9,13 @@ public class EngineRulesTests
 	[Fact]
 	public void CryptRoundTripsWithAndWithoutKeyAndPassesPlainText()
 	{
-		string plain = ClassEnCryptDecrypt.Funtionc_Encrypt("1234");
+		string plain = ClassEnCryptDecrypt.Function_Encrypt("1234");
 		Assert.NotEqual("1234", plain);
 		Assert.Equal("1234", ClassEnCryptDecrypt.Function_Decrypt(plain));
 
-		string keyed = ClassEnCryptDecrypt.Funtionc_EncryptWithKEY("open", "map1");
+		string keyed = ClassEnCryptDecrypt.Function_EncryptWithKEY("open", "map1");
 		Assert.Equal("open", ClassEnCryptDecrypt.Function_DecryptWithKEY(keyed, "map1"));
-		Assert.NotEqual(keyed, ClassEnCryptDecrypt.Funtionc_EncryptWithKEY("open", "map2"));
+		Assert.NotEqual(keyed, ClassEnCryptDecrypt.Function_EncryptWithKEY("open", "map2"));
 		Assert.NotEqual("open", ClassEnCryptDecrypt.Function_DecryptWithKEY(keyed, "map2"));
 
 		Assert.Equal("yes", ClassEnCryptDecrypt.Function_Decrypt("yes"));

@@ -23,7 +23,7 @@ public class GameplayScene
 	{
 		AfterLevelScene.LoadShop();
 		foreach (string who in new[] { "unlockTom", "unlockTracy" })
-			if (ClassEnCryptDecrypt.Function_Decrypt(PlayerPrefs.GetString(who)) != "yes") PlayerPrefs.SetString(who, ClassEnCryptDecrypt.Funtionc_Encrypt("no"));
+			if (ClassEnCryptDecrypt.Function_Decrypt(PlayerPrefs.GetString(who)) != "yes") PlayerPrefs.SetString(who, ClassEnCryptDecrypt.Function_Encrypt("no"));
 		Shop_Track_MainCode.DuocSuDung_Gun = System.Math.Max(1, PlayerPrefs.GetInt("DuocSuDung_Gun"));
 		Shop_Track_MainCode.DuocSuDung_Canon = System.Math.Max(1, PlayerPrefs.GetInt("DuocSuDung_Canon"));
 		Shop_Track_MainCode.DuocSuDung_Exploision = System.Math.Max(1, PlayerPrefs.GetInt("DuocSuDung_Exploision"));

@@ -23,7 +23,7 @@ public class GameplayTests
 	/// <summary>Tom, the cannon soldier, unlocked and chosen, as the unlock screen leaves him.</summary>
 	static void UnlockTom()
 	{
-		PlayerPrefs.SetString("unlockTom", ClassEnCryptDecrypt.Funtionc_Encrypt("yes"));
+		PlayerPrefs.SetString("unlockTom", ClassEnCryptDecrypt.Function_Encrypt("yes"));
 		PlayerPrefs.SetString("chooseTom", "had");
 	}
 
@@ -98,7 +98,7 @@ public class GameplayTests
 		string path = ModuleClass._pathXml_MapLevel_1;
 		XmlDocument doc = new XmlDocument();
 		doc.Load(path);
-		doc.DocumentElement.ChildNodes[0].InnerText = ClassEnCryptDecrypt.Funtionc_EncryptWithKEY("3", path + 0);
+		doc.DocumentElement.ChildNodes[0].InnerText = ClassEnCryptDecrypt.Function_EncryptWithKEY("3", path + 0);
 		doc.Save(path);
 		GameplayScene s = Open("World1", 1);
 		Assert.True(s.Until(() => Time.timeScale == 0, 4));
@@ -277,7 +277,7 @@ public class GameplayTests
 	[Fact]
 	public void ABombFollowsThePathAndLeavesAMineThatBlowsUpUnderAZombie()
 	{
-		PlayerPrefs.SetString("unlockTracy", ClassEnCryptDecrypt.Funtionc_Encrypt("yes"));
+		PlayerPrefs.SetString("unlockTracy", ClassEnCryptDecrypt.Function_Encrypt("yes"));
 		GameplayScene s = Open("World1", 2);
 		Assert.True(s.Until(() => s.Target() != null && s.Target().transform.position.x < 7, 10));
 		GameObject zombie = s.Target();

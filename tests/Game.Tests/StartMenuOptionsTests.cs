@@ -56,7 +56,7 @@ public class StartMenuOptionsTests
 			Assert.Equal(shippedGun.ChildNodes[j].InnerText, ClassEnCryptDecrypt.Function_Decrypt(gun.ChildNodes[j].InnerText));
 
 		XmlElement coin = Saved("Coin_User");
-		coin.FirstChild.InnerText = ClassEnCryptDecrypt.Funtionc_Encrypt("77");
+		coin.FirstChild.InnerText = ClassEnCryptDecrypt.Function_Encrypt("77");
 		coin.OwnerDocument.Save(ModuleClass._pathCoinUser);
 		SlashScene.FirstStart();
 		Assert.Equal("77", ClassEnCryptDecrypt.Function_Decrypt(Saved("Coin_User").FirstChild.InnerText));
