@@ -16,7 +16,7 @@ public class BulletGunMove : MonoBehaviour {
 	public AudioClip _soundGun;
 	public GameObject _PreExploision;
 	private List <Vector2> List_pathCanon = new List <Vector2> ();
-	int i;
+	int _indexPath;
 	// Use this for initialization
 	void Start () {
 		GameObject.Find ("A_Sound(Clone)").GetComponent <AudioSource>().PlayOneShot (_soundGun);
@@ -36,8 +36,8 @@ public class BulletGunMove : MonoBehaviour {
 		Instantiate (_effectBullet, transform.position, Quaternion.Euler (transform.eulerAngles));
 		// The scale grows with the shot length. For example, a distance of 5.2 gives a scale of 2.
 		if (gameObject.name == "BulletCanon_set(Clone)") {
-			float _Y = Vector2.Distance (_newPoision, _oldPosion);
-			transform.localScale = new Vector2 (_Y, _Y) /2.6f;
+			float _distance = Vector2.Distance (_newPoision, _oldPosion);
+			transform.localScale = new Vector2 (_distance, _distance) /2.6f;
 		}
 	}
 	/// <summary>
@@ -123,19 +123,19 @@ public class BulletGunMove : MonoBehaviour {
 				// ends there.
 				List_pathCanon.RemoveAt (List_pathCanon.Count-1);
 				List_pathCanon.Add (_newPoision);
-				transform.position = Vector3.MoveTowards ((Vector2)transform.position, List_pathCanon [i], _speed * Time.deltaTime);
+				transform.position = Vector3.MoveTowards ((Vector2)transform.position, List_pathCanon [_indexPath], _speed * Time.deltaTime);
 				
-				if ((Vector2)transform.position == List_pathCanon [i]) {
+				if ((Vector2)transform.position == List_pathCanon [_indexPath]) {
 					try {
 						// Turns the shot to face the next path segment. Past the last point the
 						// index goes out of range and the catch skips the turn.
-						float _Y_ = -90 + (Mathf.Atan(( List_pathCanon [i + 1].y - List_pathCanon [i].y)/( List_pathCanon [i + 1].x - List_pathCanon [i].x))*180/3.14f);
-						if (_Y_ > 300) {
-							_Y_ = 350 - _Y_;
+						float _angle = -90 + (Mathf.Atan(( List_pathCanon [_indexPath + 1].y - List_pathCanon [_indexPath].y)/( List_pathCanon [_indexPath + 1].x - List_pathCanon [_indexPath].x))*180/3.14f);
+						if (_angle > 300) {
+							_angle = 350 - _angle;
 						}
-						transform.eulerAngles = new Vector3 (0f, 0f, _Y_);
+						transform.eulerAngles = new Vector3 (0f, 0f, _angle);
 					} catch {}
-					i++;
+					_indexPath++;
 				}
 			} else if (_newPoision.x <= 1.5f) {
 				transform.position = Vector3.MoveTowards (transform.position,_newPoision, 2*_speed * Time.deltaTime);

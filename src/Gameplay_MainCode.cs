@@ -704,14 +704,14 @@ public class Gameplay_MainCode : MonoBehaviour {
 			break;
 		}
 		
-		XmlDocument xmlDoc2 = new XmlDocument(); // xmlDoc is the new xml document.
-    	xmlDoc2.LoadXml(_xmlLevelLoad.text);
-		XmlElement elmRoot2 = xmlDoc2.DocumentElement;//Doc Xml
+		XmlDocument xmlDoc = new XmlDocument(); // xmlDoc is the new xml document.
+    	xmlDoc.LoadXml(_xmlLevelLoad.text);
+		XmlElement elmRoot = xmlDoc.DocumentElement;//Doc Xml
 		
 		// The level index from Selec_Level is 1-based, so level 1 reads the first child of the XML
 		// root. A level number larger than the child count makes ChildNodes return null, and the
 		// next line then throws.
-		XmlNode Xml_OneLevel=	elmRoot2.ChildNodes[_levelId-1];//Doc xml level hien tai
+		XmlNode Xml_OneLevel=	elmRoot.ChildNodes[_levelId-1];//Doc xml level hien tai
 		XmlNode Xml_ZombieLevel=Xml_OneLevel.FirstChild;//Doc loai zombie trong xml cua level hien tai
 		
 		// This is stored as the count minus one, so it is the highest valid kind index. The loop
@@ -999,22 +999,22 @@ public class Gameplay_MainCode : MonoBehaviour {
 			
 	}
 	
-	public void Function_ShowGiftText(string _content,string _numPostion)
+	public void Function_ShowGiftText(string _content,string _namePosition)
 	{
 			_giftText.SetActive(true);
 			
 			
 			// Any position key other than "blood", "ammo" or "coin" leaves the text at its
 			// previous position.
-			if(_numPostion=="blood")
+			if(_namePosition=="blood")
 			{
 				_giftText.transform.position=GameObject.Find("BloodPoision").transform.position;
 			}else 
-			if(_numPostion=="ammo")
+			if(_namePosition=="ammo")
 			{
 				_giftText.transform.position=GameObject.Find("AmmoPoision").transform.position;
 			}else 
-			if(_numPostion=="coin")
+			if(_namePosition=="coin")
 			{
 				_giftText.transform.position=GameObject.Find("CoinPoision").transform.position;
 			}

@@ -13,7 +13,7 @@ public class Menu_MainCode : MonoBehaviour {
 		GameObject.Find ("A_Sound(Clone)").GetComponent <Audio_MainCode>().Function_PlaySound (GameObject.Find ("A_Sound(Clone)").GetComponent <Audio_MainCode>().Sound_ButtonNext);
 		Application.LoadLevel (_name);
 	}
-	public void Function_OpenLink (string _name) {
-		Application.OpenURL (_name);
+	public void Function_OpenLink (string _url) {
+		Application.OpenURL (_url);
 	}
 }

@@ -136,9 +136,9 @@ public class Select_Map_MainCode : MonoBehaviour
 
     }
 
-    public void Function_OpenLink(string _name)
+    public void Function_OpenLink(string _url)
     {
-        Application.OpenURL(_name);
+        Application.OpenURL(_url);
     }
 
     public void Function_SetNameWorld(string _name)

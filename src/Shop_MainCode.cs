@@ -87,7 +87,7 @@ public class Shop_MainCode : MonoBehaviour {
 			// Resets the time scale, since a previous scene may have left the game paused or
 			// slowed.
 			Time.timeScale = 1;
-		}catch(Exception wrr){
+		}catch(Exception){
 
 		}
 		Function_ShowWeaponSystem_Gun ();
@@ -413,7 +413,7 @@ public class Shop_MainCode : MonoBehaviour {
 		// returns null and the exception is swallowed, leaving the balance updated but not shown.
 		try{
 			GameObject.Find("Text_Coin").GetComponent<UnityEngine.UI.Text>().text = (_CoinOfUser - GoogleAdmobMainCode._intRamdomCoin).ToString() + " $";
-		}catch(Exception es){
+		}catch(Exception){
 			
 		}
 	}

@@ -366,9 +366,9 @@ public class Shop_Track_MainCode : MonoBehaviour {
 
 						// The floating "- price" text is parented to Image_Coin, so it moves and
 						// is destroyed with that object.
-						GameObject _a= (GameObject)Instantiate (_prePrice, GameObject.Find ("Image_Coin").transform.position, Quaternion.identity);
-						_a.transform.SetParent(GameObject.Find("Image_Coin").transform);
-						_a.GetComponent<Text> ().text = "- " + int.Parse (Shop_MainCode.Dic_Weapon_Gun ["GiaUpgrade_" + NumSTT.ToString ()]);
+						GameObject _textPrice= (GameObject)Instantiate (_prePrice, GameObject.Find ("Image_Coin").transform.position, Quaternion.identity);
+						_textPrice.transform.SetParent(GameObject.Find("Image_Coin").transform);
+						_textPrice.GetComponent<Text> ().text = "- " + int.Parse (Shop_MainCode.Dic_Weapon_Gun ["GiaUpgrade_" + NumSTT.ToString ()]);
 
 
 						// The level is incremented first, and the price step uses the new level.
@@ -443,9 +443,9 @@ public class Shop_Track_MainCode : MonoBehaviour {
 					GameObject.Find("A_Sound(Clone)").GetComponent<Audio_MainCode>().Function_PlaySound(GameObject.Find("A_Sound(Clone)").GetComponent<Audio_MainCode>()._soundBuyWeapon);
 					Shop_MainCode._CoinOfUser -= int.Parse (Shop_MainCode.Dic_Weapon_Gun ["GiaUnlock_" + NumSTT.ToString ()]);
 
-					GameObject _a= (GameObject)Instantiate (_prePrice, GameObject.Find ("Image_Coin").transform.position, Quaternion.identity);
-					_a.transform.SetParent(GameObject.Find("Image_Coin").transform);
-					_a.GetComponent<Text> ().text = "- " + int.Parse (Shop_MainCode.Dic_Weapon_Gun ["GiaUnlock_" + NumSTT.ToString ()]);
+					GameObject _textPrice= (GameObject)Instantiate (_prePrice, GameObject.Find ("Image_Coin").transform.position, Quaternion.identity);
+					_textPrice.transform.SetParent(GameObject.Find("Image_Coin").transform);
+					_textPrice.GetComponent<Text> ().text = "- " + int.Parse (Shop_MainCode.Dic_Weapon_Gun ["GiaUnlock_" + NumSTT.ToString ()]);
 
 					// Unlocking only sets the level to 1. The damage shown is the stored base
 					// "SatThuong_", unchanged by the purchase.
@@ -475,9 +475,9 @@ public class Shop_Track_MainCode : MonoBehaviour {
 						GameObject.Find("A_Sound(Clone)").GetComponent<Audio_MainCode>().Function_PlaySound(GameObject.Find("A_Sound(Clone)").GetComponent<Audio_MainCode>()._soundBuyWeapon);
 						Shop_MainCode._CoinOfUser -= int.Parse (Shop_MainCode.Dic_Weapon_Canon ["GiaUpgrade_" + NumSTT.ToString ()]);
 
-						GameObject _a= (GameObject)Instantiate (_prePrice, GameObject.Find ("Image_Coin").transform.position, Quaternion.identity);
-						_a.transform.SetParent(GameObject.Find("Image_Coin").transform);
-						_a.GetComponent<Text> ().text = "- " + int.Parse (Shop_MainCode.Dic_Weapon_Canon ["GiaUpgrade_" + NumSTT.ToString ()]);
+						GameObject _textPrice= (GameObject)Instantiate (_prePrice, GameObject.Find ("Image_Coin").transform.position, Quaternion.identity);
+						_textPrice.transform.SetParent(GameObject.Find("Image_Coin").transform);
+						_textPrice.GetComponent<Text> ().text = "- " + int.Parse (Shop_MainCode.Dic_Weapon_Canon ["GiaUpgrade_" + NumSTT.ToString ()]);
 
 						Shop_MainCode.Dic_Weapon_Canon ["LevelSung_" + NumSTT.ToString ()] = (int.Parse (Shop_MainCode.Dic_Weapon_Canon ["LevelSung_" + NumSTT.ToString ()]) + 1).ToString ();
 						Shop_MainCode.Dic_Weapon_Canon ["GiaUpgrade_" + NumSTT.ToString ()] = (int.Parse (Shop_MainCode.Dic_Weapon_Canon ["GiaUpgrade_" + NumSTT.ToString ()])+600*int.Parse (Shop_MainCode.Dic_Weapon_Canon ["LevelSung_" + NumSTT.ToString()])).ToString();
@@ -553,9 +553,9 @@ public class Shop_Track_MainCode : MonoBehaviour {
 						GameObject.Find("A_Sound(Clone)").GetComponent<Audio_MainCode>().Function_PlaySound(GameObject.Find("A_Sound(Clone)").GetComponent<Audio_MainCode>()._soundBuyWeapon);
 						Shop_MainCode._CoinOfUser -= int.Parse (Shop_MainCode.Dic_Weapon_Canon ["GiaUnlock_" + NumSTT.ToString ()]);
 
-						GameObject _a= (GameObject)Instantiate (_prePrice, GameObject.Find ("Image_Coin").transform.position, Quaternion.identity);
-						_a.transform.SetParent(GameObject.Find("Image_Coin").transform);
-						_a.GetComponent<Text> ().text = "- " + int.Parse (Shop_MainCode.Dic_Weapon_Canon ["GiaUnlock_" + NumSTT.ToString ()]);
+						GameObject _textPrice= (GameObject)Instantiate (_prePrice, GameObject.Find ("Image_Coin").transform.position, Quaternion.identity);
+						_textPrice.transform.SetParent(GameObject.Find("Image_Coin").transform);
+						_textPrice.GetComponent<Text> ().text = "- " + int.Parse (Shop_MainCode.Dic_Weapon_Canon ["GiaUnlock_" + NumSTT.ToString ()]);
 						Shop_MainCode.Dic_Weapon_Canon ["LevelSung_" + NumSTT.ToString ()]    = 1.ToString();
 						GameObject.Find ("SliderPowerWeapon").GetComponent<Slider> ().maxValue = 1000;
 						GameObject.Find ("SliderPowerWeapon").GetComponent<Slider> ().value = int.Parse (Shop_MainCode.Dic_Weapon_Canon ["SatThuong_" + NumSTT.ToString ()]);
@@ -585,9 +585,9 @@ public class Shop_Track_MainCode : MonoBehaviour {
 						GameObject.Find("A_Sound(Clone)").GetComponent<Audio_MainCode>().Function_PlaySound(GameObject.Find("A_Sound(Clone)").GetComponent<Audio_MainCode>()._soundBuyWeapon);
 						Shop_MainCode._CoinOfUser -= int.Parse (Shop_MainCode.Dic_Weapon_Exploision ["GiaUpgrade_" + NumSTT.ToString ()]);
 
-						GameObject _a= (GameObject)Instantiate (_prePrice, GameObject.Find ("Image_Coin").transform.position, Quaternion.identity);
-						_a.transform.SetParent(GameObject.Find("Image_Coin").transform);
-						_a.GetComponent<Text> ().text = "- " + int.Parse (Shop_MainCode.Dic_Weapon_Exploision ["GiaUpgrade_" + NumSTT.ToString ()]);
+						GameObject _textPrice= (GameObject)Instantiate (_prePrice, GameObject.Find ("Image_Coin").transform.position, Quaternion.identity);
+						_textPrice.transform.SetParent(GameObject.Find("Image_Coin").transform);
+						_textPrice.GetComponent<Text> ().text = "- " + int.Parse (Shop_MainCode.Dic_Weapon_Exploision ["GiaUpgrade_" + NumSTT.ToString ()]);
 						Shop_MainCode.Dic_Weapon_Exploision ["LevelSung_" + NumSTT.ToString ()] = (int.Parse (Shop_MainCode.Dic_Weapon_Exploision ["LevelSung_" + NumSTT.ToString ()]) + 1).ToString ();
 						Shop_MainCode.Dic_Weapon_Exploision ["GiaUpgrade_" + NumSTT.ToString ()] = (int.Parse (Shop_MainCode.Dic_Weapon_Exploision ["GiaUpgrade_" + NumSTT.ToString ()])+600*int.Parse (Shop_MainCode.Dic_Weapon_Exploision ["LevelSung_" + NumSTT.ToString()])).ToString();
 
@@ -649,9 +649,9 @@ public class Shop_Track_MainCode : MonoBehaviour {
 						GameObject.Find("A_Sound(Clone)").GetComponent<Audio_MainCode>().Function_PlaySound(GameObject.Find("A_Sound(Clone)").GetComponent<Audio_MainCode>()._soundBuyWeapon);
 						Shop_MainCode._CoinOfUser -= int.Parse (Shop_MainCode.Dic_Weapon_Exploision ["GiaUnlock_" + NumSTT.ToString ()]);
 
-						GameObject _a= (GameObject)Instantiate (_prePrice, GameObject.Find ("Image_Coin").transform.position, Quaternion.identity);
-						_a.transform.SetParent(GameObject.Find("Image_Coin").transform);
-						_a.GetComponent<Text> ().text = "- " + int.Parse (Shop_MainCode.Dic_Weapon_Exploision ["GiaUnlock_" + NumSTT.ToString ()]);
+						GameObject _textPrice= (GameObject)Instantiate (_prePrice, GameObject.Find ("Image_Coin").transform.position, Quaternion.identity);
+						_textPrice.transform.SetParent(GameObject.Find("Image_Coin").transform);
+						_textPrice.GetComponent<Text> ().text = "- " + int.Parse (Shop_MainCode.Dic_Weapon_Exploision ["GiaUnlock_" + NumSTT.ToString ()]);
 						Shop_MainCode.Dic_Weapon_Exploision ["LevelSung_" + NumSTT.ToString ()]    = 1.ToString();
 						GameObject.Find ("SliderPowerWeapon").GetComponent<Slider> ().maxValue = 1000;
 						GameObject.Find ("SliderPowerWeapon").GetComponent<Slider> ().value = int.Parse (Shop_MainCode.Dic_Weapon_Exploision ["SatThuong_" + NumSTT.ToString ()]);
@@ -777,9 +777,9 @@ public class Shop_Track_MainCode : MonoBehaviour {
 					
 						GameObject.Find("A_Sound(Clone)").GetComponent<Audio_MainCode>().Function_PlaySound(GameObject.Find("A_Sound(Clone)").GetComponent<Audio_MainCode>()._soundBuyAmmo);
 						Shop_MainCode._CoinOfUser -= _giaTien;
-						GameObject _a= (GameObject)Instantiate (_prePrice, GameObject.Find ("Image_Coin").transform.position, Quaternion.identity);
-						_a.transform.SetParent(GameObject.Find("Image_Coin").transform);
-						_a.GetComponent<Text> ().text = "- " + _giaTien;
+						GameObject _textPrice= (GameObject)Instantiate (_prePrice, GameObject.Find ("Image_Coin").transform.position, Quaternion.identity);
+						_textPrice.transform.SetParent(GameObject.Find("Image_Coin").transform);
+						_textPrice.GetComponent<Text> ().text = "- " + _giaTien;
 						_SoDanhienCo += _SoDanToiDaDuocThem;
 						Shop_MainCode.Dic_Weapon_Gun ["SoDanHienCo_" + NumSTT.ToString ()] = _SoDanhienCo.ToString ();
 							
@@ -795,9 +795,9 @@ public class Shop_Track_MainCode : MonoBehaviour {
 							GameObject.Find ("Code").GetComponent<Shop_MainCode> ().Function_ShowFreeCoin_Ammo ();
 						}	
 						Shop_MainCode._CoinOfUser -= _soDanmua*(_giaTien/_SoDanToiDaDuocThem);
-						GameObject _a= (GameObject)Instantiate (_prePrice, GameObject.Find ("Image_Coin").transform.position, Quaternion.identity);
-						_a.transform.SetParent(GameObject.Find("Image_Coin").transform);
-						_a.GetComponent<Text> ().text = "- " + _soDanmua*(_giaTien/_SoDanToiDaDuocThem);
+						GameObject _textPrice= (GameObject)Instantiate (_prePrice, GameObject.Find ("Image_Coin").transform.position, Quaternion.identity);
+						_textPrice.transform.SetParent(GameObject.Find("Image_Coin").transform);
+						_textPrice.GetComponent<Text> ().text = "- " + _soDanmua*(_giaTien/_SoDanToiDaDuocThem);
 						_SoDanhienCo += _soDanmua;
 						Shop_MainCode.Dic_Weapon_Gun ["SoDanHienCo_" + NumSTT.ToString ()] = _SoDanhienCo.ToString ();
 					} 
@@ -807,9 +807,9 @@ public class Shop_Track_MainCode : MonoBehaviour {
 					GameObject.Find("A_Sound(Clone)").GetComponent<Audio_MainCode>().Function_PlaySound(GameObject.Find("A_Sound(Clone)").GetComponent<Audio_MainCode>()._soundBuyAmmo);
 					int _soDanCanThem = _SoBangDanToiDa - _SoDanhienCo;
 					Shop_MainCode._CoinOfUser -= _soDanCanThem * _giaTien/_SoDanToiDaDuocThem;
-					GameObject _a= (GameObject)Instantiate (_prePrice, GameObject.Find ("Image_Coin").transform.position, Quaternion.identity);
-					_a.transform.SetParent(GameObject.Find("Image_Coin").transform);
-					_a.GetComponent<Text> ().text = "- " + _soDanCanThem * _giaTien/_SoDanToiDaDuocThem;
+					GameObject _textPrice= (GameObject)Instantiate (_prePrice, GameObject.Find ("Image_Coin").transform.position, Quaternion.identity);
+					_textPrice.transform.SetParent(GameObject.Find("Image_Coin").transform);
+					_textPrice.GetComponent<Text> ().text = "- " + _soDanCanThem * _giaTien/_SoDanToiDaDuocThem;
 					_SoDanhienCo += _soDanCanThem;
 
 					Shop_MainCode.Dic_Weapon_Gun ["SoDanHienCo_" + NumSTT.ToString ()] = _SoDanhienCo.ToString ();
@@ -837,9 +837,9 @@ public class Shop_Track_MainCode : MonoBehaviour {
 						GameObject.Find("A_Sound(Clone)").GetComponent<AudioSource>().Stop();
 						Shop_MainCode._CoinOfUser -= _giaBangDan;
 						GameObject.Find("A_Sound(Clone)").GetComponent<Audio_MainCode>().Function_PlaySound(GameObject.Find("A_Sound(Clone)").GetComponent<Audio_MainCode>()._soundBuyAmmo);
-						GameObject _a= (GameObject)Instantiate (_prePrice, GameObject.Find ("Image_Coin").transform.position, Quaternion.identity);
-						_a.transform.SetParent(GameObject.Find("Image_Coin").transform);
-						_a.GetComponent<Text> ().text = "- " + _giaBangDan;
+						GameObject _textPrice= (GameObject)Instantiate (_prePrice, GameObject.Find ("Image_Coin").transform.position, Quaternion.identity);
+						_textPrice.transform.SetParent(GameObject.Find("Image_Coin").transform);
+						_textPrice.GetComponent<Text> ().text = "- " + _giaBangDan;
 						_SoDanhienCo += _SoDanToiDaDuocThem;
 						Shop_MainCode.Dic_Weapon_Canon ["SoDanHienCo_" + NumSTT.ToString ()] = _SoDanhienCo.ToString ();
 							
@@ -852,9 +852,9 @@ public class Shop_Track_MainCode : MonoBehaviour {
 							GameObject.Find ("Code").GetComponent<Shop_MainCode> ().Function_ShowFreeCoin_Ammo ();
 						}
 						Shop_MainCode._CoinOfUser -= _soDanmua*(_giaBangDan/_SoDanToiDaDuocThem);
-						GameObject _a= (GameObject)Instantiate (_prePrice, GameObject.Find ("Image_Coin").transform.position, Quaternion.identity);
-						_a.transform.SetParent(GameObject.Find("Image_Coin").transform);
-						_a.GetComponent<Text> ().text = "- " + _soDanmua*(_giaBangDan/_SoDanToiDaDuocThem);
+						GameObject _textPrice= (GameObject)Instantiate (_prePrice, GameObject.Find ("Image_Coin").transform.position, Quaternion.identity);
+						_textPrice.transform.SetParent(GameObject.Find("Image_Coin").transform);
+						_textPrice.GetComponent<Text> ().text = "- " + _soDanmua*(_giaBangDan/_SoDanToiDaDuocThem);
 						_SoDanhienCo += _soDanmua;
 						Shop_MainCode.Dic_Weapon_Canon ["SoDanHienCo_" + NumSTT.ToString ()] = _SoDanhienCo.ToString ();
 					} 
@@ -867,9 +867,9 @@ public class Shop_Track_MainCode : MonoBehaviour {
 					int _soDanCanThem = _SoBangDanToiDa - _SoDanhienCo;
 					Shop_MainCode._CoinOfUser -= _soDanCanThem * _giaBangDan/_SoDanToiDaDuocThem;
 
-					GameObject _a= (GameObject)Instantiate (_prePrice, GameObject.Find ("Image_Coin").transform.position, Quaternion.identity);
-					_a.transform.SetParent(GameObject.Find("Image_Coin").transform);
-					_a.GetComponent<Text> ().text = "- " + _soDanCanThem * _giaBangDan/_SoDanToiDaDuocThem;
+					GameObject _textPrice= (GameObject)Instantiate (_prePrice, GameObject.Find ("Image_Coin").transform.position, Quaternion.identity);
+					_textPrice.transform.SetParent(GameObject.Find("Image_Coin").transform);
+					_textPrice.GetComponent<Text> ().text = "- " + _soDanCanThem * _giaBangDan/_SoDanToiDaDuocThem;
 					_SoDanhienCo += _soDanCanThem;
 
 					Shop_MainCode.Dic_Weapon_Canon ["SoDanHienCo_" + NumSTT.ToString ()] = _SoDanhienCo.ToString ();
@@ -896,9 +896,9 @@ public class Shop_Track_MainCode : MonoBehaviour {
 						GameObject.Find("A_Sound(Clone)").GetComponent<AudioSource>().Stop();
 						GameObject.Find("A_Sound(Clone)").GetComponent<Audio_MainCode>().Function_PlaySound(GameObject.Find("A_Sound(Clone)").GetComponent<Audio_MainCode>()._soundBuyAmmo);
 						Shop_MainCode._CoinOfUser -= _giaPertronDan;
-						GameObject _a= (GameObject)Instantiate (_prePrice, GameObject.Find ("Image_Coin").transform.position, Quaternion.identity);
-						_a.transform.SetParent(GameObject.Find("Image_Coin").transform);
-						_a.GetComponent<Text> ().text = "- " + _giaPertronDan;
+						GameObject _textPrice= (GameObject)Instantiate (_prePrice, GameObject.Find ("Image_Coin").transform.position, Quaternion.identity);
+						_textPrice.transform.SetParent(GameObject.Find("Image_Coin").transform);
+						_textPrice.GetComponent<Text> ().text = "- " + _giaPertronDan;
 						_SoDanhienCo+=1;
 
 

@@ -316,8 +316,8 @@ public class Zombie_mainCode : MonoBehaviour {
 					// Check Fire
 					if(!transform.FindChild("Skill_Fire(Clone)") && !GetComponent <Zombie_move> ()._vatCan){
 						_touchFire=true;
-						GameObject vcl=Instantiate (_preFire,transform.position+new Vector3(0,0,-0.1f),Quaternion.Euler(new Vector3(-90,0,0))) as GameObject;
-						vcl.transform.SetParent (this.gameObject.transform);
+						GameObject _skillFire=Instantiate (_preFire,transform.position+new Vector3(0,0,-0.1f),Quaternion.Euler(new Vector3(-90,0,0))) as GameObject;
+						_skillFire.transform.SetParent (this.gameObject.transform);
 
 					}
 				}
@@ -329,8 +329,8 @@ public class Zombie_mainCode : MonoBehaviour {
 				_satThuongDoLua=int.Parse(Shop_MainCode.Dic_Weapon_Canon["SatThuong_"+(Shop_Track_MainCode.DuocSuDung_Canon-1).ToString()]);
 
 				if(!transform.FindChild("Skill_KhoiDoc(Clone)") && !GetComponent <Zombie_move> ()._vatCan){
-					GameObject vcl=Instantiate (_preKhoiDoc,transform.position+new Vector3(0,0.6f,-0.02f),Quaternion.Euler(new Vector3(0,0,Random.Range(0,-50)))) as GameObject;
-					vcl.transform.SetParent (this.gameObject.transform);
+					GameObject _skillKhoiDoc=Instantiate (_preKhoiDoc,transform.position+new Vector3(0,0.6f,-0.02f),Quaternion.Euler(new Vector3(0,0,Random.Range(0,-50)))) as GameObject;
+					_skillKhoiDoc.transform.SetParent (this.gameObject.transform);
 				}
 			}
 		}else if(other.gameObject.name =="Explosion_Thunder(Clone)"){
@@ -340,9 +340,9 @@ public class Zombie_mainCode : MonoBehaviour {
 
 				// Check Ice
 				if(!transform.FindChild("CFXM4 Magical Ring Loop(Clone)") && !GetComponent <Zombie_move> ()._vatCan){
-					GameObject cc=Instantiate (Resources.Load <GameObject>("CFX4 Prefabs (Mobile)/Magic/CFXM4 Magical Ring Loop"),transform.position+new Vector3(0,1f,-0.05f),Quaternion.Euler(new Vector3(-90,0,0))) as GameObject;
-					cc.GetComponent <TimeLifeGo>()._timeLife=_timeIce;
-					cc.transform.SetParent (this.gameObject.transform);
+					GameObject _iceHurt=Instantiate (Resources.Load <GameObject>("CFX4 Prefabs (Mobile)/Magic/CFXM4 Magical Ring Loop"),transform.position+new Vector3(0,1f,-0.05f),Quaternion.Euler(new Vector3(-90,0,0))) as GameObject;
+					_iceHurt.GetComponent <TimeLifeGo>()._timeLife=_timeIce;
+					_iceHurt.transform.SetParent (this.gameObject.transform);
 				}
 
 				_iceTouch=true;

@@ -43,8 +43,8 @@ public class Zombie_move : MonoBehaviour
             // 11 values out of 100.
             if (_xacSuatSuper <= _XacSuatSuper)
             {
-                GameObject _b = (GameObject)Instantiate(_preWaning, transform.position + new Vector3(-0.3f, 2f, 0), Quaternion.Euler(new Vector3(-90, 0, 0)));
-                _b.transform.SetParent(this.gameObject.transform.transform);
+                GameObject _warning = (GameObject)Instantiate(_preWaning, transform.position + new Vector3(-0.3f, 2f, 0), Quaternion.Euler(new Vector3(-90, 0, 0)));
+                _warning.transform.SetParent(this.gameObject.transform.transform);
               
                 // A super zombie is twice as fast, slightly larger and has four times the blood of
                 // Zombie_mainCode.
