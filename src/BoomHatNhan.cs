@@ -19,7 +19,7 @@ public class BoomHatNhan : MonoBehaviour {
 		// The Vector2 cast drops z, so the bomb lands at z = 0.
 		_Poision = (Vector2)GameObject.Find ("Code").GetComponent <Gameplay_MainCode>().enemyPosition;
 		transform.position = _Poision + new Vector3 (0f, 20, 0f);
-		_hongtam = Instantiate (obj_HongTam, _Poision, Quaternion.identity) as GameObject;
+		_hongtam = Instantiate (obj_HongTam, _Poision, Quaternion.identity);
 	}
 	
 	// Update is called once per frame

@@ -84,7 +84,7 @@ public class BulletGunMove : MonoBehaviour {
 			}else {
 				_newPoision = GameObject.Find ("Code").GetComponent <Gameplay_MainCode>().enemyPosition;
 				// Marker shown at the aim point. It is destroyed when the shot arrives.
-				_hongtam = Instantiate (_targetCanon, (Vector2)_newPoision, Quaternion.identity) as GameObject;
+				_hongtam = Instantiate (_targetCanon, (Vector2)_newPoision, Quaternion.identity);
 			}
 		} else if (_name == "Player_Exploision") {
 			_newPoision = GameObject.Find ("Code").GetComponent <Gameplay_MainCode>().enemyPosition;

@@ -762,28 +762,22 @@ public class Gameplay_MainCode : MonoBehaviour {
 		switch(Select_Map_MainCode._nameWorld)
 		{
 		case "World1":
-			GameObject obj_BackGround1=Resources.Load<GameObject>("5_PrefabLeves/BackGround1_"+Selec_Level._levelGameplay.ToString());
-			Instantiate(obj_BackGround1,Vector2.zero,Quaternion.identity);
+			Instantiate(Resources.Load<GameObject>("5_PrefabLeves/BackGround1_"+Selec_Level._levelGameplay.ToString()),Vector2.zero,Quaternion.identity);
 			break;
 		case "World2":
-			GameObject obj_BackGround2=Resources.Load<GameObject>("5_PrefabLeves/BackGround2_"+Selec_Level._levelGameplay.ToString());
-			Instantiate(obj_BackGround2,Vector2.zero,Quaternion.identity);
+			Instantiate(Resources.Load<GameObject>("5_PrefabLeves/BackGround2_"+Selec_Level._levelGameplay.ToString()),Vector2.zero,Quaternion.identity);
 			break;
 		case "World3":
-			GameObject obj_BackGround3=Resources.Load<GameObject>("5_PrefabLeves/BackGround3_"+Selec_Level._levelGameplay.ToString());
-			Instantiate(obj_BackGround3,Vector2.zero,Quaternion.identity);
+			Instantiate(Resources.Load<GameObject>("5_PrefabLeves/BackGround3_"+Selec_Level._levelGameplay.ToString()),Vector2.zero,Quaternion.identity);
 			break;
 		case "World4":
-			GameObject obj_BackGround4=Resources.Load<GameObject>("5_PrefabLeves/BackGround4_"+Selec_Level._levelGameplay.ToString());
-			Instantiate(obj_BackGround4,Vector2.zero,Quaternion.identity);
+			Instantiate(Resources.Load<GameObject>("5_PrefabLeves/BackGround4_"+Selec_Level._levelGameplay.ToString()),Vector2.zero,Quaternion.identity);
 			break;
 		case "World5":
-			GameObject obj_BackGround5=Resources.Load<GameObject>("5_PrefabLeves/BackGround5_"+Selec_Level._levelGameplay.ToString());
-			Instantiate(obj_BackGround5,Vector2.zero,Quaternion.identity);
+			Instantiate(Resources.Load<GameObject>("5_PrefabLeves/BackGround5_"+Selec_Level._levelGameplay.ToString()),Vector2.zero,Quaternion.identity);
 			break;
 		case "World6":
-			GameObject obj_BackGround6=Resources.Load<GameObject>("5_PrefabLeves/BackGround6_"+Selec_Level._levelGameplay.ToString());
-			Instantiate(obj_BackGround6,Vector2.zero,Quaternion.identity);
+			Instantiate(Resources.Load<GameObject>("5_PrefabLeves/BackGround6_"+Selec_Level._levelGameplay.ToString()),Vector2.zero,Quaternion.identity);
 			break;
 		}
 		
@@ -963,8 +957,7 @@ public class Gameplay_MainCode : MonoBehaviour {
 		GameObject.Find("Button_Gift").transform.FindChild("Image_Arrow").gameObject.SetActive(false);
 		
 		
-		GameObject _eff=Resources.Load<GameObject>("7_Prefab/Pre_Effect/Eff_Gift");
-		Instantiate(_eff,GameObject.Find("GiftPoision").transform.position,Quaternion.identity);
+		Instantiate(Resources.Load<GameObject>("7_Prefab/Pre_Effect/Eff_Gift"),GameObject.Find("GiftPoision").transform.position,Quaternion.identity);
 		
 		_haveGift=false;
 	}

@@ -86,27 +86,27 @@ public class Select_Map_MainCode : MonoBehaviour
             switch (_name)
             {
                 case "Select_Level_1":
-                    Nut_Map = (XmlNode)root.ChildNodes[0];
+                    Nut_Map = root.ChildNodes[0];
                     _nutMap = 0;
                     break;
                 case "Select_Level_2":
                     _nutMap = 1;
-                    Nut_Map = (XmlNode)root.ChildNodes[1];
+                    Nut_Map = root.ChildNodes[1];
                     break;
                 case "Select_Level_3":
-                    Nut_Map = (XmlNode)root.ChildNodes[2];
+                    Nut_Map = root.ChildNodes[2];
                     _nutMap = 2;
                     break;
                 case "Select_Level_4":
-                    Nut_Map = (XmlNode)root.ChildNodes[3];
+                    Nut_Map = root.ChildNodes[3];
                     _nutMap = 3;
                     break;
                 case "Select_Level_5":
-                    Nut_Map = (XmlNode)root.ChildNodes[4];
+                    Nut_Map = root.ChildNodes[4];
                     _nutMap = 4;
                     break;
                 case "Select_Level_6":
-                    Nut_Map = (XmlNode)root.ChildNodes[5];
+                    Nut_Map = root.ChildNodes[5];
                     _nutMap = 5;
                     break;
             }

@@ -20,7 +20,7 @@ public class ShiledZombie : MonoBehaviour {
         // Touching Defense removes the shield at once, whatever blood it has left.
         if(other.gameObject.name == "Defense" )
         {
-            GameObject _particel = (GameObject)Instantiate(Resources.Load("7_Prefab/ShieldZombie_destroy"), transform.position, Quaternion.identity);
+            Instantiate(Resources.Load("7_Prefab/ShieldZombie_destroy"), transform.position, Quaternion.identity);
             Destroy(gameObject);
         }
         else if(other.gameObject.name == "BulletGun_1(Clone)" || other.gameObject.name == "BulletGun_2(Clone)" || other.gameObject.name == "BulletGun_3(Clone)" ||
@@ -50,7 +50,7 @@ public class ShiledZombie : MonoBehaviour {
 
             if (_bloodShield <= 0)
             {
-                GameObject _particel = (GameObject)Instantiate(Resources.Load("7_Prefab/ShieldZombie_destroy"), transform.position, Quaternion.identity);
+                Instantiate(Resources.Load("7_Prefab/ShieldZombie_destroy"), transform.position, Quaternion.identity);
                 Destroy(gameObject);
             }
         }
@@ -74,7 +74,7 @@ public class ShiledZombie : MonoBehaviour {
             }
             if (_bloodShield <= 0)
             {
-                GameObject _particel = (GameObject)Instantiate(Resources.Load("7_Prefab/ShieldZombie_destroy"), transform.position, Quaternion.identity);
+                Instantiate(Resources.Load("7_Prefab/ShieldZombie_destroy"), transform.position, Quaternion.identity);
                 Destroy(gameObject);
             }
         }
@@ -96,7 +96,7 @@ public class ShiledZombie : MonoBehaviour {
             }
             if (_bloodShield <= 0)
             {
-                GameObject _particel = (GameObject)Instantiate(Resources.Load("7_Prefab/ShieldZombie_destroy"), transform.position, Quaternion.identity);
+                Instantiate(Resources.Load("7_Prefab/ShieldZombie_destroy"), transform.position, Quaternion.identity);
                 Destroy(gameObject);
             }
         }

@@ -463,9 +463,8 @@ public class Shop_MainCode : MonoBehaviour {
 		Application.LoadLevel ("Gameplay");
 	}
 	void Function_ShowNote(){
-		// The integer Range excludes its maximum, so a is 1..7, one value per case below.
-		int a = UnityEngine.Random.Range (1,8);
-		switch (a) {
+		// The integer Range excludes its maximum, so the roll is 1..7, one value per case below.
+		switch (UnityEngine.Random.Range (1,8)) {
 		case 1:
 			GameObject.Find ("Text_Note").GetComponent<UnityEngine.UI.Text> ().text = "Don't forget upgrade your weapons! You really to neeed to do it!";
 			break;

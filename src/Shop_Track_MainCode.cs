@@ -366,7 +366,7 @@ public class Shop_Track_MainCode : MonoBehaviour {
 
 						// The floating "- price" text is parented to Image_Coin, so it moves and
 						// is destroyed with that object.
-						GameObject _textPrice= (GameObject)Instantiate (_prePrice, GameObject.Find ("Image_Coin").transform.position, Quaternion.identity);
+						GameObject _textPrice= Instantiate (_prePrice, GameObject.Find ("Image_Coin").transform.position, Quaternion.identity);
 						_textPrice.transform.SetParent(GameObject.Find("Image_Coin").transform);
 						_textPrice.GetComponent<Text> ().text = "- " + int.Parse (Shop_MainCode.Dic_Weapon_Gun ["GiaUpgrade_" + NumSTT.ToString ()]);
 
@@ -443,7 +443,7 @@ public class Shop_Track_MainCode : MonoBehaviour {
 					GameObject.Find("A_Sound(Clone)").GetComponent<Audio_MainCode>().Function_PlaySound(GameObject.Find("A_Sound(Clone)").GetComponent<Audio_MainCode>()._soundBuyWeapon);
 					Shop_MainCode._CoinOfUser -= int.Parse (Shop_MainCode.Dic_Weapon_Gun ["GiaUnlock_" + NumSTT.ToString ()]);
 
-					GameObject _textPrice= (GameObject)Instantiate (_prePrice, GameObject.Find ("Image_Coin").transform.position, Quaternion.identity);
+					GameObject _textPrice= Instantiate (_prePrice, GameObject.Find ("Image_Coin").transform.position, Quaternion.identity);
 					_textPrice.transform.SetParent(GameObject.Find("Image_Coin").transform);
 					_textPrice.GetComponent<Text> ().text = "- " + int.Parse (Shop_MainCode.Dic_Weapon_Gun ["GiaUnlock_" + NumSTT.ToString ()]);
 
@@ -475,7 +475,7 @@ public class Shop_Track_MainCode : MonoBehaviour {
 						GameObject.Find("A_Sound(Clone)").GetComponent<Audio_MainCode>().Function_PlaySound(GameObject.Find("A_Sound(Clone)").GetComponent<Audio_MainCode>()._soundBuyWeapon);
 						Shop_MainCode._CoinOfUser -= int.Parse (Shop_MainCode.Dic_Weapon_Canon ["GiaUpgrade_" + NumSTT.ToString ()]);
 
-						GameObject _textPrice= (GameObject)Instantiate (_prePrice, GameObject.Find ("Image_Coin").transform.position, Quaternion.identity);
+						GameObject _textPrice= Instantiate (_prePrice, GameObject.Find ("Image_Coin").transform.position, Quaternion.identity);
 						_textPrice.transform.SetParent(GameObject.Find("Image_Coin").transform);
 						_textPrice.GetComponent<Text> ().text = "- " + int.Parse (Shop_MainCode.Dic_Weapon_Canon ["GiaUpgrade_" + NumSTT.ToString ()]);
 
@@ -553,7 +553,7 @@ public class Shop_Track_MainCode : MonoBehaviour {
 						GameObject.Find("A_Sound(Clone)").GetComponent<Audio_MainCode>().Function_PlaySound(GameObject.Find("A_Sound(Clone)").GetComponent<Audio_MainCode>()._soundBuyWeapon);
 						Shop_MainCode._CoinOfUser -= int.Parse (Shop_MainCode.Dic_Weapon_Canon ["GiaUnlock_" + NumSTT.ToString ()]);
 
-						GameObject _textPrice= (GameObject)Instantiate (_prePrice, GameObject.Find ("Image_Coin").transform.position, Quaternion.identity);
+						GameObject _textPrice= Instantiate (_prePrice, GameObject.Find ("Image_Coin").transform.position, Quaternion.identity);
 						_textPrice.transform.SetParent(GameObject.Find("Image_Coin").transform);
 						_textPrice.GetComponent<Text> ().text = "- " + int.Parse (Shop_MainCode.Dic_Weapon_Canon ["GiaUnlock_" + NumSTT.ToString ()]);
 						Shop_MainCode.Dic_Weapon_Canon ["LevelSung_" + NumSTT.ToString ()]    = 1.ToString();
@@ -585,7 +585,7 @@ public class Shop_Track_MainCode : MonoBehaviour {
 						GameObject.Find("A_Sound(Clone)").GetComponent<Audio_MainCode>().Function_PlaySound(GameObject.Find("A_Sound(Clone)").GetComponent<Audio_MainCode>()._soundBuyWeapon);
 						Shop_MainCode._CoinOfUser -= int.Parse (Shop_MainCode.Dic_Weapon_Exploision ["GiaUpgrade_" + NumSTT.ToString ()]);
 
-						GameObject _textPrice= (GameObject)Instantiate (_prePrice, GameObject.Find ("Image_Coin").transform.position, Quaternion.identity);
+						GameObject _textPrice= Instantiate (_prePrice, GameObject.Find ("Image_Coin").transform.position, Quaternion.identity);
 						_textPrice.transform.SetParent(GameObject.Find("Image_Coin").transform);
 						_textPrice.GetComponent<Text> ().text = "- " + int.Parse (Shop_MainCode.Dic_Weapon_Exploision ["GiaUpgrade_" + NumSTT.ToString ()]);
 						Shop_MainCode.Dic_Weapon_Exploision ["LevelSung_" + NumSTT.ToString ()] = (int.Parse (Shop_MainCode.Dic_Weapon_Exploision ["LevelSung_" + NumSTT.ToString ()]) + 1).ToString ();
@@ -649,7 +649,7 @@ public class Shop_Track_MainCode : MonoBehaviour {
 						GameObject.Find("A_Sound(Clone)").GetComponent<Audio_MainCode>().Function_PlaySound(GameObject.Find("A_Sound(Clone)").GetComponent<Audio_MainCode>()._soundBuyWeapon);
 						Shop_MainCode._CoinOfUser -= int.Parse (Shop_MainCode.Dic_Weapon_Exploision ["GiaUnlock_" + NumSTT.ToString ()]);
 
-						GameObject _textPrice= (GameObject)Instantiate (_prePrice, GameObject.Find ("Image_Coin").transform.position, Quaternion.identity);
+						GameObject _textPrice= Instantiate (_prePrice, GameObject.Find ("Image_Coin").transform.position, Quaternion.identity);
 						_textPrice.transform.SetParent(GameObject.Find("Image_Coin").transform);
 						_textPrice.GetComponent<Text> ().text = "- " + int.Parse (Shop_MainCode.Dic_Weapon_Exploision ["GiaUnlock_" + NumSTT.ToString ()]);
 						Shop_MainCode.Dic_Weapon_Exploision ["LevelSung_" + NumSTT.ToString ()]    = 1.ToString();
@@ -777,7 +777,7 @@ public class Shop_Track_MainCode : MonoBehaviour {
 					
 						GameObject.Find("A_Sound(Clone)").GetComponent<Audio_MainCode>().Function_PlaySound(GameObject.Find("A_Sound(Clone)").GetComponent<Audio_MainCode>()._soundBuyAmmo);
 						Shop_MainCode._CoinOfUser -= _giaTien;
-						GameObject _textPrice= (GameObject)Instantiate (_prePrice, GameObject.Find ("Image_Coin").transform.position, Quaternion.identity);
+						GameObject _textPrice= Instantiate (_prePrice, GameObject.Find ("Image_Coin").transform.position, Quaternion.identity);
 						_textPrice.transform.SetParent(GameObject.Find("Image_Coin").transform);
 						_textPrice.GetComponent<Text> ().text = "- " + _giaTien;
 						_SoDanhienCo += _SoDanToiDaDuocThem;
@@ -795,7 +795,7 @@ public class Shop_Track_MainCode : MonoBehaviour {
 							GameObject.Find ("Code").GetComponent<Shop_MainCode> ().Function_ShowFreeCoin_Ammo ();
 						}	
 						Shop_MainCode._CoinOfUser -= _soDanmua*(_giaTien/_SoDanToiDaDuocThem);
-						GameObject _textPrice= (GameObject)Instantiate (_prePrice, GameObject.Find ("Image_Coin").transform.position, Quaternion.identity);
+						GameObject _textPrice= Instantiate (_prePrice, GameObject.Find ("Image_Coin").transform.position, Quaternion.identity);
 						_textPrice.transform.SetParent(GameObject.Find("Image_Coin").transform);
 						_textPrice.GetComponent<Text> ().text = "- " + _soDanmua*(_giaTien/_SoDanToiDaDuocThem);
 						_SoDanhienCo += _soDanmua;
@@ -807,7 +807,7 @@ public class Shop_Track_MainCode : MonoBehaviour {
 					GameObject.Find("A_Sound(Clone)").GetComponent<Audio_MainCode>().Function_PlaySound(GameObject.Find("A_Sound(Clone)").GetComponent<Audio_MainCode>()._soundBuyAmmo);
 					int _soDanCanThem = _SoBangDanToiDa - _SoDanhienCo;
 					Shop_MainCode._CoinOfUser -= _soDanCanThem * _giaTien/_SoDanToiDaDuocThem;
-					GameObject _textPrice= (GameObject)Instantiate (_prePrice, GameObject.Find ("Image_Coin").transform.position, Quaternion.identity);
+					GameObject _textPrice= Instantiate (_prePrice, GameObject.Find ("Image_Coin").transform.position, Quaternion.identity);
 					_textPrice.transform.SetParent(GameObject.Find("Image_Coin").transform);
 					_textPrice.GetComponent<Text> ().text = "- " + _soDanCanThem * _giaTien/_SoDanToiDaDuocThem;
 					_SoDanhienCo += _soDanCanThem;
@@ -837,7 +837,7 @@ public class Shop_Track_MainCode : MonoBehaviour {
 						GameObject.Find("A_Sound(Clone)").GetComponent<AudioSource>().Stop();
 						Shop_MainCode._CoinOfUser -= _giaBangDan;
 						GameObject.Find("A_Sound(Clone)").GetComponent<Audio_MainCode>().Function_PlaySound(GameObject.Find("A_Sound(Clone)").GetComponent<Audio_MainCode>()._soundBuyAmmo);
-						GameObject _textPrice= (GameObject)Instantiate (_prePrice, GameObject.Find ("Image_Coin").transform.position, Quaternion.identity);
+						GameObject _textPrice= Instantiate (_prePrice, GameObject.Find ("Image_Coin").transform.position, Quaternion.identity);
 						_textPrice.transform.SetParent(GameObject.Find("Image_Coin").transform);
 						_textPrice.GetComponent<Text> ().text = "- " + _giaBangDan;
 						_SoDanhienCo += _SoDanToiDaDuocThem;
@@ -852,7 +852,7 @@ public class Shop_Track_MainCode : MonoBehaviour {
 							GameObject.Find ("Code").GetComponent<Shop_MainCode> ().Function_ShowFreeCoin_Ammo ();
 						}
 						Shop_MainCode._CoinOfUser -= _soDanmua*(_giaBangDan/_SoDanToiDaDuocThem);
-						GameObject _textPrice= (GameObject)Instantiate (_prePrice, GameObject.Find ("Image_Coin").transform.position, Quaternion.identity);
+						GameObject _textPrice= Instantiate (_prePrice, GameObject.Find ("Image_Coin").transform.position, Quaternion.identity);
 						_textPrice.transform.SetParent(GameObject.Find("Image_Coin").transform);
 						_textPrice.GetComponent<Text> ().text = "- " + _soDanmua*(_giaBangDan/_SoDanToiDaDuocThem);
 						_SoDanhienCo += _soDanmua;
@@ -867,7 +867,7 @@ public class Shop_Track_MainCode : MonoBehaviour {
 					int _soDanCanThem = _SoBangDanToiDa - _SoDanhienCo;
 					Shop_MainCode._CoinOfUser -= _soDanCanThem * _giaBangDan/_SoDanToiDaDuocThem;
 
-					GameObject _textPrice= (GameObject)Instantiate (_prePrice, GameObject.Find ("Image_Coin").transform.position, Quaternion.identity);
+					GameObject _textPrice= Instantiate (_prePrice, GameObject.Find ("Image_Coin").transform.position, Quaternion.identity);
 					_textPrice.transform.SetParent(GameObject.Find("Image_Coin").transform);
 					_textPrice.GetComponent<Text> ().text = "- " + _soDanCanThem * _giaBangDan/_SoDanToiDaDuocThem;
 					_SoDanhienCo += _soDanCanThem;
@@ -896,7 +896,7 @@ public class Shop_Track_MainCode : MonoBehaviour {
 						GameObject.Find("A_Sound(Clone)").GetComponent<AudioSource>().Stop();
 						GameObject.Find("A_Sound(Clone)").GetComponent<Audio_MainCode>().Function_PlaySound(GameObject.Find("A_Sound(Clone)").GetComponent<Audio_MainCode>()._soundBuyAmmo);
 						Shop_MainCode._CoinOfUser -= _giaPertronDan;
-						GameObject _textPrice= (GameObject)Instantiate (_prePrice, GameObject.Find ("Image_Coin").transform.position, Quaternion.identity);
+						GameObject _textPrice= Instantiate (_prePrice, GameObject.Find ("Image_Coin").transform.position, Quaternion.identity);
 						_textPrice.transform.SetParent(GameObject.Find("Image_Coin").transform);
 						_textPrice.GetComponent<Text> ().text = "- " + _giaPertronDan;
 						_SoDanhienCo+=1;

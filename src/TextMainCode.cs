@@ -11,8 +11,8 @@ public class TextMainCode : MonoBehaviour {
 		// Sizes follow screen width, not height as in the other screens. Integer division
 		// truncates, so at 1920 wide this gives 60 and the next two give 36.
 		txt_ButtonPlay.fontSize = Screen.width/32;
-		txt_Setting.fontSize = Screen.width/53;;
-		txt_Moregame.fontSize = Screen.width/53;;
+		txt_Setting.fontSize = Screen.width/53;
+		txt_Moregame.fontSize = Screen.width/53;
 	}
 
 }

@@ -12,7 +12,7 @@ public class Text_NewChap : MonoBehaviour {
 		// next two.
 		text_Title.fontSize = Screen.height/30;
 		text_chapter.fontSize=Screen.height/50;
-		text_Back.fontSize=Screen.height/35;;
+		text_Back.fontSize=Screen.height/35;
 	}
 	
 	// Update is called once per frame

@@ -200,7 +200,7 @@ public class ZombieBoss_maincode : MonoBehaviour
         if (_numBullet <= _NumOfBullet)
         {
             Instantiate(_preEffect, transform.FindChild("bullet").transform.position, Quaternion.identity);
-            GameObject _bullet = Instantiate(_preBulletZombie, transform.FindChild("bullet").transform.position, Quaternion.identity) as GameObject;
+            Instantiate(_preBulletZombie, transform.FindChild("bullet").transform.position, Quaternion.identity);
 
             _numBullet++;
         }
@@ -302,7 +302,7 @@ public class ZombieBoss_maincode : MonoBehaviour
                 if (!transform.FindChild("Skill_Fire(Clone)") && !GetComponent<Zombie_move>()._vatCan)
                 {
                     _touchFire = true;
-                    GameObject _skillFire = Instantiate(_preFire, transform.position + new Vector3(0, 0, -0.1f), Quaternion.Euler(new Vector3(-90, 0, 0))) as GameObject;
+                    GameObject _skillFire = Instantiate(_preFire, transform.position + new Vector3(0, 0, -0.1f), Quaternion.Euler(new Vector3(-90, 0, 0)));
                     _skillFire.transform.SetParent(gameObject.transform);
                 }
             }
@@ -318,7 +318,7 @@ public class ZombieBoss_maincode : MonoBehaviour
                 if (!transform.FindChild("Skill_KhoiDoc(Clone)") && !GetComponent<Zombie_move>()._vatCan)
                 {
 
-                    GameObject _skillKhoiDoc = Instantiate(_preKhoiDoc, transform.position + new Vector3(0, 0.6f, -0.02f), Quaternion.Euler(new Vector3(0, 0, Random.Range(0, -50)))) as GameObject;
+                    GameObject _skillKhoiDoc = Instantiate(_preKhoiDoc, transform.position + new Vector3(0, 0.6f, -0.02f), Quaternion.Euler(new Vector3(0, 0, Random.Range(0, -50))));
                     _skillKhoiDoc.transform.SetParent(gameObject.transform);
                 }
             }

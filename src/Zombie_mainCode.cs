@@ -316,7 +316,7 @@ public class Zombie_mainCode : MonoBehaviour {
 					// Check Fire
 					if(!transform.FindChild("Skill_Fire(Clone)") && !GetComponent <Zombie_move> ()._vatCan){
 						_touchFire=true;
-						GameObject _skillFire=Instantiate (_preFire,transform.position+new Vector3(0,0,-0.1f),Quaternion.Euler(new Vector3(-90,0,0))) as GameObject;
+						GameObject _skillFire=Instantiate (_preFire,transform.position+new Vector3(0,0,-0.1f),Quaternion.Euler(new Vector3(-90,0,0)));
 						_skillFire.transform.SetParent (this.gameObject.transform);
 
 					}
@@ -329,7 +329,7 @@ public class Zombie_mainCode : MonoBehaviour {
 				_satThuongDoLua=int.Parse(Shop_MainCode.Dic_Weapon_Canon["SatThuong_"+(Shop_Track_MainCode.DuocSuDung_Canon-1).ToString()]);
 
 				if(!transform.FindChild("Skill_KhoiDoc(Clone)") && !GetComponent <Zombie_move> ()._vatCan){
-					GameObject _skillKhoiDoc=Instantiate (_preKhoiDoc,transform.position+new Vector3(0,0.6f,-0.02f),Quaternion.Euler(new Vector3(0,0,Random.Range(0,-50)))) as GameObject;
+					GameObject _skillKhoiDoc=Instantiate (_preKhoiDoc,transform.position+new Vector3(0,0.6f,-0.02f),Quaternion.Euler(new Vector3(0,0,Random.Range(0,-50))));
 					_skillKhoiDoc.transform.SetParent (this.gameObject.transform);
 				}
 			}
@@ -340,7 +340,7 @@ public class Zombie_mainCode : MonoBehaviour {
 
 				// Check Ice
 				if(!transform.FindChild("CFXM4 Magical Ring Loop(Clone)") && !GetComponent <Zombie_move> ()._vatCan){
-					GameObject _iceHurt=Instantiate (Resources.Load <GameObject>("CFX4 Prefabs (Mobile)/Magic/CFXM4 Magical Ring Loop"),transform.position+new Vector3(0,1f,-0.05f),Quaternion.Euler(new Vector3(-90,0,0))) as GameObject;
+					GameObject _iceHurt=Instantiate (Resources.Load <GameObject>("CFX4 Prefabs (Mobile)/Magic/CFXM4 Magical Ring Loop"),transform.position+new Vector3(0,1f,-0.05f),Quaternion.Euler(new Vector3(-90,0,0)));
 					_iceHurt.GetComponent <TimeLifeGo>()._timeLife=_timeIce;
 					_iceHurt.transform.SetParent (this.gameObject.transform);
 				}

@@ -43,8 +43,8 @@ public class Zombie_move : MonoBehaviour
             // 11 values out of 100.
             if (_xacSuatSuper <= _XacSuatSuper)
             {
-                GameObject _warning = (GameObject)Instantiate(_preWaning, transform.position + new Vector3(-0.3f, 2f, 0), Quaternion.Euler(new Vector3(-90, 0, 0)));
-                _warning.transform.SetParent(this.gameObject.transform.transform);
+                GameObject _warning = Instantiate(_preWaning, transform.position + new Vector3(-0.3f, 2f, 0), Quaternion.Euler(new Vector3(-90, 0, 0)));
+                _warning.transform.SetParent(this.gameObject.transform);
               
                 // A super zombie is twice as fast, slightly larger and has four times the blood of
                 // Zombie_mainCode.
@@ -168,8 +168,7 @@ public class Zombie_move : MonoBehaviour
                 transform.localScale = new Vector3(0, 0, 0);
                 float _OX = Random.Range(1.8f, -4);
                 transform.position = new Vector3(Random.Range(0, 6), _OX, _OX);
-                GameObject _particle = Resources.Load("CFX4 Prefabs (Mobile)/Explosions/CFXM4 Black Monster Explosion") as GameObject;
-                Instantiate(_particle, gameObject.transform.position - new Vector3(0, 0, 3.5f), Quaternion.identity);
+                Instantiate(Resources.Load<GameObject>("CFX4 Prefabs (Mobile)/Explosions/CFXM4 Black Monster Explosion"), gameObject.transform.position - new Vector3(0, 0, 3.5f), Quaternion.identity);
             }
             else
             {
@@ -194,8 +193,7 @@ public class Zombie_move : MonoBehaviour
             // last step.
             if (transform.position == _newPosion)
             {
-                GameObject _particle = Resources.Load("CFX4 Prefabs (Mobile)/Misc/CFXM4 Drill Ground Hit (NO COLLISION)") as GameObject;
-                Instantiate(_particle, gameObject.transform.position - new Vector3(0, 0, 3.5f), Quaternion.identity);
+                Instantiate(Resources.Load<GameObject>("CFX4 Prefabs (Mobile)/Misc/CFXM4 Drill Ground Hit (NO COLLISION)"), gameObject.transform.position - new Vector3(0, 0, 3.5f), Quaternion.identity);
 
                 GameObject.Find("A_Sound(Clone)").GetComponent<Audio_MainCode>().Function_PlaySound(GameObject.Find("A_Sound(Clone)").GetComponent<Audio_MainCode>()._zombieFall);
                 Shake_Camera._shakeCameraLevel3 = true;
