@@ -122,7 +122,7 @@ public class GamePlay_Player_Control : MonoBehaviour {
 				{
 					GameObject.Find("IconWeapon").GetComponentInChildren<Text>().text=_soDanToiDaTrongBangGun+" / "+Shop_MainCode.Dic_Weapon_Gun["SoDanHienCo_"+(Shop_Track_MainCode.DuocSuDung_Gun-1).ToString()];
 					GameObject.Find("IconWeapon").transform.localScale= new Vector3(1,1,1);					
-					GameObject.Find("IconWeapon").GetComponent<Image>().color=new Color(1,1,1,1);
+					GameObject.Find("IconWeapon").GetComponent<Image>().color=Color.white;
 				}
 				else
 				{
@@ -183,7 +183,7 @@ public class GamePlay_Player_Control : MonoBehaviour {
 			else
 			{
 				GameObject.Find("IconWeapon").transform.localScale= new Vector3(1.0f,1.0f,1.0f);
-				GameObject.Find("IconWeapon").GetComponent<Image>().color=new Color(1,1,1,1);
+				GameObject.Find("IconWeapon").GetComponent<Image>().color=Color.white;
 			}
 
 			GameObject.Find("A_Sound(Clone)").GetComponent<Audio_MainCode>().Function_PlaySound(GameObject.Find("A_Sound(Clone)").GetComponent<Audio_MainCode>()._soundMan2);
@@ -228,7 +228,7 @@ public class GamePlay_Player_Control : MonoBehaviour {
 			else
 			{
 				GameObject.Find("IconWeapon").transform.localScale= new Vector3(1.0f,1.0f,1.0f);
-				GameObject.Find("IconWeapon").GetComponent<Image>().color=new Color(1,1,1,1);
+				GameObject.Find("IconWeapon").GetComponent<Image>().color=Color.white;
 			}
 
 			GameObject.Find("A_Sound(Clone)").GetComponent<Audio_MainCode>().Function_PlaySound(GameObject.Find("A_Sound(Clone)").GetComponent<Audio_MainCode>()._soundMan3);

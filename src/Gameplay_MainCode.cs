@@ -422,7 +422,7 @@ public class Gameplay_MainCode : MonoBehaviour {
 				{
 					GameObject.Find("IconWeapon").GetComponentInChildren<Text>().text=_soDanToiDaTrongBangGun.ToString()+" / "+Shop_MainCode.Dic_Weapon_Gun["SoDanHienCo_" + (Shop_Track_MainCode.DuocSuDung_Gun-1).ToString()];
 					GameObject.Find("IconWeapon").transform.localScale=new Vector3(1.0f,1.0f,1.0f);
-					GameObject.Find("IconWeapon").GetComponent<Image>().color=new Color(1.0f,1.0f,1.0f,1.0f);
+					GameObject.Find("IconWeapon").GetComponent<Image>().color=Color.white;
 				}
 				
 				
@@ -979,7 +979,7 @@ public class Gameplay_MainCode : MonoBehaviour {
 				_arrowGift.SetActive(true);
 				GameObject.Find("Button_Gift").GetComponent<Button>().enabled=true;
 				GameObject.Find("Button_Gift").GetComponent<Image>().sprite=_giftOn;
-				GameObject.Find("Button_Gift").GetComponent<Image>().color=new Color(1.0f,1.0f,1.0f,1.0f);
+				GameObject.Find("Button_Gift").GetComponent<Image>().color=Color.white;
 			
 				_timeSet=_time;
 				_haveGift=true;

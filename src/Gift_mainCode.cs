@@ -96,9 +96,9 @@ public class Gift_mainCode : MonoBehaviour {
                         GameObject.Find("IconWeapon").GetComponentInChildren<Text>().text = Shop_MainCode.Dic_Weapon_Canon["SoDanHienCo_" + (Shop_Track_MainCode.DuocSuDung_Canon - 1).ToString()];
                         // Full opaque white restores the weapon sprites, which only the cannon and
                         // explosive branches do.
-                        GameObject.Find("Player_Canon").GetComponent<SpriteRenderer>().color = new Color(1.0f, 1.0f, 1.0f, 1.0f);
-                        GameObject.Find("Player_Canon").transform.FindChild("ArmCanon").GetComponent<SpriteRenderer>().color = new Color(1.0f, 1.0f, 1.0f, 1.0f);
-                        GameObject.Find("Player_Canon").transform.FindChild("ArmCanon").transform.FindChild("Hand").GetComponent<SpriteRenderer>().color = new Color(1.0f, 1.0f, 1.0f, 1.0f);
+                        GameObject.Find("Player_Canon").GetComponent<SpriteRenderer>().color = Color.white;
+                        GameObject.Find("Player_Canon").transform.FindChild("ArmCanon").GetComponent<SpriteRenderer>().color = Color.white;
+                        GameObject.Find("Player_Canon").transform.FindChild("ArmCanon").transform.FindChild("Hand").GetComponent<SpriteRenderer>().color = Color.white;
                     }
                     else if (GamePlay_Player_Control.solderExploition)
                     {
@@ -106,9 +106,9 @@ public class Gift_mainCode : MonoBehaviour {
                         Shop_MainCode.Dic_Weapon_Exploision["SoDanHienCo_" + (Shop_Track_MainCode.DuocSuDung_Exploision - 1).ToString()] = (int.Parse(Shop_MainCode.Dic_Weapon_Exploision["SoDanHienCo_" + (Shop_Track_MainCode.DuocSuDung_Exploision - 1).ToString()]) + _randomAmmoExploision).ToString();
                         GameObject.Find("Code").GetComponent<Gameplay_MainCode>().Function_ShowGiftText("+ " + _randomAmmoExploision.ToString(), "ammo");
                         GameObject.Find("IconWeapon").GetComponentInChildren<Text>().text = Shop_MainCode.Dic_Weapon_Exploision["SoDanHienCo_" + (Shop_Track_MainCode.DuocSuDung_Exploision - 1).ToString()];
-                        GameObject.Find("Player_Exploision").GetComponent<SpriteRenderer>().color = new Color(1.0f, 1.0f, 1.0f, 1.0f);
-                        GameObject.Find("Player_Exploision").transform.FindChild("Arm").GetComponent<SpriteRenderer>().color = new Color(1.0f, 1.0f, 1.0f, 1.0f);
-                        GameObject.Find("Player_Exploision").transform.FindChild("Arm").transform.FindChild("Hand").GetComponent<SpriteRenderer>().color = new Color(1.0f, 1.0f, 1.0f, 1.0f);
+                        GameObject.Find("Player_Exploision").GetComponent<SpriteRenderer>().color = Color.white;
+                        GameObject.Find("Player_Exploision").transform.FindChild("Arm").GetComponent<SpriteRenderer>().color = Color.white;
+                        GameObject.Find("Player_Exploision").transform.FindChild("Arm").transform.FindChild("Hand").GetComponent<SpriteRenderer>().color = Color.white;
                     }
                 }
                 else if (_newPoision == (Vector2)GameObject.Find("CoinPoision").transform.position)

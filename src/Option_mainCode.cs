@@ -14,12 +14,12 @@ public class Option_mainCode : MonoBehaviour {
 		if (GameObject.Find ("A_Music(Clone)").GetComponent <AudioSource> ().mute == true) {
 			GameObject.Find ("Button_Music").GetComponent <UnityEngine.UI.Image> ().color = new Color (0.5f, 0.5f, 0.5f, 1f);
 		} else {
-			GameObject.Find ("Button_Music").GetComponent <UnityEngine.UI.Image> ().color = new Color (1f, 1f, 1f, 1f);
+			GameObject.Find ("Button_Music").GetComponent <UnityEngine.UI.Image> ().color = Color.white;
 		}
 		if (GameObject.Find ("A_Sound(Clone)").GetComponent <AudioSource>().mute == true) {
 			GameObject.Find ("Button_Sound").GetComponent <UnityEngine.UI.Image> ().color = new Color (0.5f, 0.5f, 0.5f, 1f);
 		} else {
-			GameObject.Find ("Button_Sound").GetComponent <UnityEngine.UI.Image> ().color = new Color (1f, 1f, 1f, 1f);
+			GameObject.Find ("Button_Sound").GetComponent <UnityEngine.UI.Image> ().color = Color.white;
 		}
 	}
 
@@ -35,7 +35,7 @@ public class Option_mainCode : MonoBehaviour {
 		GameObject.Find ("A_Sound(Clone)").GetComponent <Audio_MainCode>().Function_PlaySound (GameObject.Find ("A_Sound(Clone)").GetComponent <Audio_MainCode>().Sound_ButtonNext);
 		if (GameObject.Find ("A_Music(Clone)").GetComponent <AudioSource>().mute == true) {
 			GameObject.Find ("A_Music(Clone)").GetComponent <AudioSource>().mute = false;
-			GameObject.Find ("Button_Music").GetComponent <UnityEngine.UI.Image> ().color = new Color (1f, 1f, 1f, 1f);
+			GameObject.Find ("Button_Music").GetComponent <UnityEngine.UI.Image> ().color = Color.white;
 		} else {
 			GameObject.Find ("A_Music(Clone)").GetComponent <AudioSource>().mute = true;
 			GameObject.Find ("Button_Music").GetComponent <UnityEngine.UI.Image> ().color = new Color (0.5f, 0.5f, 0.5f, 1f);
@@ -48,7 +48,7 @@ public class Option_mainCode : MonoBehaviour {
 		GameObject.Find ("A_Sound(Clone)").GetComponent <Audio_MainCode>().Function_PlaySound (GameObject.Find ("A_Sound(Clone)").GetComponent <Audio_MainCode>().Sound_ButtonNext);
 		if (GameObject.Find ("A_Sound(Clone)").GetComponent <AudioSource>().mute == true) {
 			GameObject.Find ("A_Sound(Clone)").GetComponent <AudioSource>().mute = false;
-			GameObject.Find ("Button_Sound").GetComponent <UnityEngine.UI.Image> ().color = new Color (1f, 1f, 1f, 1f);
+			GameObject.Find ("Button_Sound").GetComponent <UnityEngine.UI.Image> ().color = Color.white;
 		} else {
 			GameObject.Find ("A_Sound(Clone)").GetComponent <AudioSource>().mute = true;
 			GameObject.Find ("Button_Sound").GetComponent <UnityEngine.UI.Image> ().color = new Color (0.5f, 0.5f, 0.5f, 1f);

@@ -33,7 +33,7 @@ public class Select_Map_MainCode : MonoBehaviour
             if (statusMap == "open")
             {
                 GameObject.Find("Image_Map_" + (i + 1)).transform.Find("Image_lock").GetComponent<Image>().color = new Color(1, 1, 1, 0);
-                GameObject.Find("Image_Map_" + (i + 1)).GetComponent<Image>().color = new Color(1, 1, 1, 1);
+                GameObject.Find("Image_Map_" + (i + 1)).GetComponent<Image>().color = Color.white;
                 GameObject.Find("Image_Map_" + (i + 1)).GetComponent<Animator>().enabled = true;
                 GameObject.Find("Image_Map_" + (i + 1)).transform.Find("Image_Here").GetComponent<Image>().color = Color.white;
                 // Removes the highlight from the previous chapter so only the last open one stays

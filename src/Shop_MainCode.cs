@@ -535,7 +535,7 @@ public class Shop_MainCode : MonoBehaviour {
 				GameObject.Find ("Image_Lock").GetComponent<UnityEngine.UI.Image> ().color = new Color (1, 1, 1, 0);
 				GameObject.Find ("Image_Track").GetComponent<UnityEngine.UI.Image> ().sprite = _spriteTrack [0];
 			} else {
-				GameObject.Find ("Image_Lock").GetComponent<UnityEngine.UI.Image> ().color = new Color (1, 1, 1, 1);
+				GameObject.Find ("Image_Lock").GetComponent<UnityEngine.UI.Image> ().color = Color.white;
 				GameObject.Find ("Image_Track").GetComponent<UnityEngine.UI.Image> ().sprite = _spriteTrack [1];
 			}
 			GameObject.Find ("Text_TitleWeapon").GetComponent<UnityEngine.UI.Text> ().text = "SPECIAL";
@@ -549,7 +549,7 @@ public class Shop_MainCode : MonoBehaviour {
 				GameObject.Find ("Image_Lock").GetComponent<UnityEngine.UI.Image> ().color = new Color (1, 1, 1, 0);
 				GameObject.Find ("Image_Track").GetComponent<UnityEngine.UI.Image> ().sprite = _spriteTrack [0];
 			} else {
-				GameObject.Find ("Image_Lock").GetComponent<UnityEngine.UI.Image> ().color = new Color (1, 1, 1, 1);
+				GameObject.Find ("Image_Lock").GetComponent<UnityEngine.UI.Image> ().color = Color.white;
 				GameObject.Find ("Image_Track").GetComponent<UnityEngine.UI.Image> ().sprite = _spriteTrack [1];
 			}
 			GameObject.Find ("Text_TitleWeapon").GetComponent<UnityEngine.UI.Text> ().text = "BOOMS";
@@ -599,7 +599,7 @@ public class Shop_MainCode : MonoBehaviour {
 				GameObject.Find ("Image_Lock").GetComponent<UnityEngine.UI.Image> ().color = new Color (1, 1, 1, 0);
 				GameObject.Find ("Image_Track").GetComponent<UnityEngine.UI.Image> ().sprite = _spriteTrack [0];
 			} else {
-				GameObject.Find ("Image_Lock").GetComponent<UnityEngine.UI.Image> ().color = new Color (1, 1, 1, 1);
+				GameObject.Find ("Image_Lock").GetComponent<UnityEngine.UI.Image> ().color = Color.white;
 				GameObject.Find ("Image_Track").GetComponent<UnityEngine.UI.Image> ().sprite = _spriteTrack [1];
 			}
 			GameObject.Find ("Text_TitleWeapon").GetComponent<UnityEngine.UI.Text> ().text = "SPECIAL";
@@ -613,7 +613,7 @@ public class Shop_MainCode : MonoBehaviour {
 				GameObject.Find ("Image_Lock").GetComponent<UnityEngine.UI.Image> ().color = new Color (1, 1, 1, 0);
 				GameObject.Find ("Image_Track").GetComponent<UnityEngine.UI.Image> ().sprite = _spriteTrack [0];
 			} else {
-				GameObject.Find ("Image_Lock").GetComponent<UnityEngine.UI.Image> ().color = new Color (1, 1, 1, 1);
+				GameObject.Find ("Image_Lock").GetComponent<UnityEngine.UI.Image> ().color = Color.white;
 				GameObject.Find ("Image_Track").GetComponent<UnityEngine.UI.Image> ().sprite = _spriteTrack [1];
 			}
 			GameObject.Find ("Text_TitleWeapon").GetComponent<UnityEngine.UI.Text> ().text = "BOOMS";

@@ -133,7 +133,7 @@ public class Shop_Track_MainCode : MonoBehaviour {
 				// Only the literal string "yes" counts as equipped. Any other value, including
 				// "no", shows the plain EQUIP state.
 				if (Shop_MainCode.Dic_Weapon_Gun ["Use_" + NumSTT.ToString()] == "yes") {
-					Button_Equieq.GetComponent<Image> ().color = new Color (1, 1, 1, 1);
+					Button_Equieq.GetComponent<Image> ().color = Color.white;
 					Button_Equieq.GetComponentInChildren<Text> ().text = "EQUIPED";
 					this.GetComponent<Animator> ().enabled = true;
 					this.GetComponent<Image> ().sprite = _SpriteBlue;
@@ -186,7 +186,7 @@ public class Shop_Track_MainCode : MonoBehaviour {
 				//kiem tra su dung thi hien vien xanh len
 				Button_Equieq.SetActive (true);
 				if (Shop_MainCode.Dic_Weapon_Canon ["Use_" + NumSTT.ToString ()] == "yes") {
-					Button_Equieq.GetComponent<Image> ().color = new Color (1, 1, 1, 1);
+					Button_Equieq.GetComponent<Image> ().color = Color.white;
 					Button_Equieq.GetComponentInChildren<Text> ().text = "EQUIPED";
 					this.GetComponent<Animator> ().enabled = true;
 					this.GetComponent<Image> ().sprite = _SpriteBlue;
@@ -247,7 +247,7 @@ public class Shop_Track_MainCode : MonoBehaviour {
 				//kiem tra su dung thi hien vien xanh len
 				Button_Equieq.SetActive (true);
 				if (Shop_MainCode.Dic_Weapon_Exploision ["Use_" + NumSTT.ToString ()] == "yes") {
-					Button_Equieq.GetComponent<Image> ().color = new Color (1, 1, 1, 1);
+					Button_Equieq.GetComponent<Image> ().color = Color.white;
 					Button_Equieq.GetComponentInChildren<Text> ().text = "EQUIPED";
 					this.GetComponent<Animator> ().enabled = true;
 					this.GetComponent<Image> ().sprite = _SpriteBlue;
@@ -309,7 +309,7 @@ public class Shop_Track_MainCode : MonoBehaviour {
 				//kiem tra su dung thi hien vien xanh len
 				Button_Equieq.SetActive (true);
 				if (Shop_MainCode.Dic_Weapon_Defense ["Use_" + NumSTT.ToString ()] == "yes") {
-					Button_Equieq.GetComponent<Image> ().color = new Color (1, 1, 1, 1);
+					Button_Equieq.GetComponent<Image> ().color = Color.white;
 					Button_Equieq.GetComponentInChildren<Text> ().text = "EQUIPED";
 					this.GetComponent<Animator> ().enabled = true;
 					this.GetComponent<Image> ().sprite = _SpriteBlue;
@@ -938,7 +938,7 @@ public class Shop_Track_MainCode : MonoBehaviour {
 					Shop_MainCode.Dic_Weapon_Gun ["Use_" + i.ToString ()] = "yes";//xac nhan thang nay su dung
 
 					//set màu
-					Button_Equieq.GetComponent<Image> ().color = new Color (1, 1, 1, 1);
+					Button_Equieq.GetComponent<Image> ().color = Color.white;
 					Button_Equieq.GetComponentInChildren<Text> ().text = "EQUIPED";
 
 				
@@ -1003,7 +1003,7 @@ public class Shop_Track_MainCode : MonoBehaviour {
 					Shop_MainCode.Dic_Weapon_Canon ["Use_" + i.ToString ()] = "yes";//xac nhan thang nay su dung
 
 					//set màu
-					Button_Equieq.GetComponent<Image> ().color = new Color (1, 1, 1, 1);
+					Button_Equieq.GetComponent<Image> ().color = Color.white;
 					Button_Equieq.GetComponentInChildren<Text> ().text = "EQUIPED";
 
 					if(IconGroup.transform.Find ("Text_Ammo").GetComponent<Text> ().text == "0")
@@ -1064,7 +1064,7 @@ public class Shop_Track_MainCode : MonoBehaviour {
 					Shop_MainCode.Dic_Weapon_Exploision ["Use_" + i.ToString ()] = "yes";//xac nhan thang nay su dung
 
 					//set màu
-					Button_Equieq.GetComponent<Image> ().color = new Color (1, 1, 1, 1);
+					Button_Equieq.GetComponent<Image> ().color = Color.white;
 					Button_Equieq.GetComponentInChildren<Text> ().text = "EQUIPED";
 
 					if(IconGroup.transform.Find ("Text_Ammo").GetComponent<Text> ().text == "0")
@@ -1122,7 +1122,7 @@ public class Shop_Track_MainCode : MonoBehaviour {
 					Shop_MainCode.Dic_Weapon_Defense ["Use_" + i.ToString ()] = "yes";//xac nhan thang nay su dung
 
 					//set màu
-					Button_Equieq.GetComponent<Image> ().color = new Color (1, 1, 1, 1);
+					Button_Equieq.GetComponent<Image> ().color = Color.white;
 					Button_Equieq.GetComponentInChildren<Text> ().text = "EQUIPED";
 
 					this.GetComponent<Animator> ().enabled = true;

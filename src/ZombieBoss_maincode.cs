@@ -79,8 +79,8 @@ public class ZombieBoss_maincode : MonoBehaviour
         {
             // Burn per second is stacks times damage value: 3 stacks x 20 = 60 per second.
             _heartheart -= _hesoFire *  _satThuongDoLua * Time.deltaTime;
-            _heart.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 1);
-            _heartBar.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 1);
+            _heart.GetComponent<SpriteRenderer>().color = Color.white;
+            _heartBar.GetComponent<SpriteRenderer>().color = Color.white;
             if (_heartheart <= 0)
             {
                 // The coin drops in OnDestroy, as for any other kill.
@@ -99,8 +99,8 @@ public class ZombieBoss_maincode : MonoBehaviour
         if (_hesoKhoiDoc > 0)
         {
             _heartheart -= _hesoKhoiDoc *  _satThuongDoLua * Time.deltaTime;
-            _heart.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 1);
-            _heartBar.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 1);
+            _heart.GetComponent<SpriteRenderer>().color = Color.white;
+            _heartBar.GetComponent<SpriteRenderer>().color = Color.white;
             if (_heartheart <= 0)
             {
                 Instantiate(_PreZombieDie, transform.position, Quaternion.Euler(new Vector3(0, 180, 0)));
@@ -217,8 +217,8 @@ public class ZombieBoss_maincode : MonoBehaviour
             // "SatThuong_2". int.Parse throws if the value is not an integer.
             _heartheart -= int.Parse(Shop_MainCode.Dic_Weapon_Gun["SatThuong_" + (Shop_Track_MainCode.DuocSuDung_Gun - 1)]);
 
-            _heart.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 1);
-            _heartBar.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 1);
+            _heart.GetComponent<SpriteRenderer>().color = Color.white;
+            _heartBar.GetComponent<SpriteRenderer>().color = Color.white;
 
             Instantiate(_PreZombieBlood, (Vector2)other.transform.position, Quaternion.Euler(other.transform.eulerAngles));
             // Index 0 to 5, so _soundHit needs at least 6 clips.
@@ -234,8 +234,8 @@ public class ZombieBoss_maincode : MonoBehaviour
             // Cannon projectiles are not destroyed here, so one can go on to hit other colliders.
             _heartheart -= int.Parse(Shop_MainCode.Dic_Weapon_Canon["SatThuong_" + (Shop_Track_MainCode.DuocSuDung_Canon - 1)]);
 
-            _heart.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 1);
-            _heartBar.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 1);
+            _heart.GetComponent<SpriteRenderer>().color = Color.white;
+            _heartBar.GetComponent<SpriteRenderer>().color = Color.white;
 
             Instantiate(_PreZombieBlood, (Vector2)other.transform.position, Quaternion.Euler(other.transform.eulerAngles));
             if (_heartheart <= 0)
@@ -248,8 +248,8 @@ public class ZombieBoss_maincode : MonoBehaviour
         {
             _heartheart -= int.Parse(Shop_MainCode.Dic_Weapon_Canon["SatThuong_" + (Shop_Track_MainCode.DuocSuDung_Canon - 1)]);
 
-            _heart.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 1);
-            _heartBar.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 1);
+            _heart.GetComponent<SpriteRenderer>().color = Color.white;
+            _heartBar.GetComponent<SpriteRenderer>().color = Color.white;
             if (_heartheart <= 0)
             {
                 Instantiate(_PreZombieDie, transform.position, Quaternion.Euler(new Vector3(0, 180, 0)));
@@ -259,8 +259,8 @@ public class ZombieBoss_maincode : MonoBehaviour
         else if (other.gameObject.name == "Explosion_BomHN(Clone)" || other.gameObject.name == "Explosion_Mine(Clone)")
         {
             _heartheart -= int.Parse(Shop_MainCode.Dic_Weapon_Exploision["SatThuong_" + (Shop_Track_MainCode.DuocSuDung_Exploision - 1)]);
-            _heart.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 1);
-            _heartBar.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 1);
+            _heart.GetComponent<SpriteRenderer>().color = Color.white;
+            _heartBar.GetComponent<SpriteRenderer>().color = Color.white;
             if (_heartheart <= 0)
             {
                 Instantiate(_PreZombieDie, transform.position, Quaternion.Euler(new Vector3(0, 180, 0)));

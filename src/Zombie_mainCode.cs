@@ -106,8 +106,8 @@ public class Zombie_mainCode : MonoBehaviour {
 			// in _satThuongDoLua, per second.
 			_blood = _blood - _hesoFire * _satThuongDoLua * Time.deltaTime;
 
-			_heart.GetComponent<SpriteRenderer>().color=new Color(1,1,1,1);
-			_heartBar.GetComponent<SpriteRenderer>().color=new Color(1,1,1,1);
+			_heart.GetComponent<SpriteRenderer>().color=Color.white;
+			_heartBar.GetComponent<SpriteRenderer>().color=Color.white;
 
 			if(_blood<=0){
 				Instantiate (_PreZombieDie, transform.position, Quaternion.Euler (new Vector3 (0, 180, 0)));
@@ -131,8 +131,8 @@ public class Zombie_mainCode : MonoBehaviour {
 		if (_hesoKhoiDoc > 0 && !gameObject.GetComponent <Zombie_move> ()._CachDiChuyen2) {
 			_blood = _blood - _hesoKhoiDoc * _satThuongDoLua * Time.deltaTime;
 
-			_heart.GetComponent<SpriteRenderer>().color=new Color(1,1,1,1);
-			_heartBar.GetComponent<SpriteRenderer>().color=new Color(1,1,1,1);
+			_heart.GetComponent<SpriteRenderer>().color=Color.white;
+			_heartBar.GetComponent<SpriteRenderer>().color=Color.white;
 
 			if(_blood<=0){
 				Instantiate (_PreZombieDie, transform.position, Quaternion.Euler (new Vector3 (0, 180, 0)));
@@ -215,8 +215,8 @@ public class Zombie_mainCode : MonoBehaviour {
 				// int.Parse throws if the stored text is not an integer.
 				_blood=_blood-int.Parse(Shop_MainCode.Dic_Weapon_Gun["SatThuong_"+(Shop_Track_MainCode.DuocSuDung_Gun-1).ToString()]);
 
-				_heart.GetComponent<SpriteRenderer>().color=new Color(1,1,1,1);
-				_heartBar.GetComponent<SpriteRenderer>().color=new Color(1,1,1,1);
+				_heart.GetComponent<SpriteRenderer>().color=Color.white;
+				_heartBar.GetComponent<SpriteRenderer>().color=Color.white;
 
 				// Tao Hieu Ung
 				if(gameObject.name=="VatCan_1" || gameObject.name=="VatCan_2" || gameObject.name=="VatCan_3" || gameObject.name=="VatCan_4" || gameObject.name=="VatCan_5" 
@@ -241,8 +241,8 @@ public class Zombie_mainCode : MonoBehaviour {
 
 				_blood=_blood-int.Parse(Shop_MainCode.Dic_Weapon_Canon["SatThuong_"+(Shop_Track_MainCode.DuocSuDung_Canon-1).ToString()]);
 
-				_heart.GetComponent<SpriteRenderer>().color=new Color(1,1,1,1);
-				_heartBar.GetComponent<SpriteRenderer>().color=new Color(1,1,1,1);
+				_heart.GetComponent<SpriteRenderer>().color=Color.white;
+				_heartBar.GetComponent<SpriteRenderer>().color=Color.white;
 	
 				Instantiate(_PreZombieBlood, other.transform.position, Quaternion.Euler(other.transform.eulerAngles));
 
@@ -260,8 +260,8 @@ public class Zombie_mainCode : MonoBehaviour {
 
 				_blood=_blood-int.Parse(Shop_MainCode.Dic_Weapon_Canon["SatThuong_"+(Shop_Track_MainCode.DuocSuDung_Canon-1).ToString()]);
 
-				_heart.GetComponent<SpriteRenderer>().color=new Color(1,1,1,1);
-				_heartBar.GetComponent<SpriteRenderer>().color=new Color(1,1,1,1);
+				_heart.GetComponent<SpriteRenderer>().color=Color.white;
+				_heartBar.GetComponent<SpriteRenderer>().color=Color.white;
 
 				if(_blood<=0){
 					Instantiate (_PreZombieDie, transform.position, Quaternion.Euler (new Vector3 (0, 180, 0)));
@@ -275,8 +275,8 @@ public class Zombie_mainCode : MonoBehaviour {
 
 				_blood=_blood-int.Parse(Shop_MainCode.Dic_Weapon_Exploision["SatThuong_"+(Shop_Track_MainCode.DuocSuDung_Exploision-1).ToString()]);
 
-				_heart.GetComponent<SpriteRenderer>().color=new Color(1,1,1,1);
-				_heartBar.GetComponent<SpriteRenderer>().color=new Color(1,1,1,1);
+				_heart.GetComponent<SpriteRenderer>().color=Color.white;
+				_heartBar.GetComponent<SpriteRenderer>().color=Color.white;
 	
 				if(_blood<=0){
 					Instantiate (_PreZombieDie, transform.position, Quaternion.Euler (new Vector3 (0, 180, 0)));

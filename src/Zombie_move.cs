@@ -165,7 +165,7 @@ public class Zombie_move : MonoBehaviour
                 _oldScale = transform.localScale;
                 // Scale starts at zero and Update grows it back to _oldScale to show it rising
                 // from the ground.
-                transform.localScale = new Vector3(0, 0, 0);
+                transform.localScale = Vector3.zero;
                 float _OX = Random.Range(1.8f, -4);
                 transform.position = new Vector3(Random.Range(0, 6), _OX, _OX);
                 Instantiate(Resources.Load<GameObject>("CFX4 Prefabs (Mobile)/Explosions/CFXM4 Black Monster Explosion"), gameObject.transform.position - new Vector3(0, 0, 3.5f), Quaternion.identity);
