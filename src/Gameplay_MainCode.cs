@@ -35,8 +35,6 @@ public class Gameplay_MainCode : MonoBehaviour {
 	
 	public GameObject obj_textLoading;
 	
-	#region Gun
-	//----------------GUN---------------------
 #region Gun
 //----------------GUN---------------------
 	private bool _allowShotGun=false;
@@ -53,13 +51,11 @@ public class Gameplay_MainCode : MonoBehaviour {
 	
 	public int _soDanToiDaTrongBangCanon;
 	#endregion
-#endregion
 
 	
 	
 	
 	
-	//---------Load Level and caculator zombie------
 	#region caculator
 	//---------Load Level and caculator zombie------
 	public List<string> List_NameZombie = new List<string>();
@@ -80,7 +76,6 @@ public class Gameplay_MainCode : MonoBehaviour {
 	private bool _alloBornZombe=true,_haveGift=true;
 	#endregion
 	
-	//------------GIFT--------------
 #region Gift
 //------------GIFT--------------
 	public Sprite _giftOn,_giftOff;

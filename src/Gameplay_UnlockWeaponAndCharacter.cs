@@ -6,9 +6,6 @@ using UnityEngine.UI;
 /// table and saves that table at once.
 /// </summary>
 public class Gameplay_UnlockWeaponAndCharacter : MonoBehaviour {
-	public Gameplay_UnlockWeaponAndCharacter () {
-		
-	}
 	public void Function_UnlockTom () {
 		// PlayerPrefs keeps the character flag. Weapon level 0 of the matching table is set too,
 		// so the character starts with its first weapon.
