@@ -58,7 +58,7 @@ public class Zombie_mainCode : MonoBehaviour {
 			int randomTypeCan=Random.Range(1,8);
 
 			// The integer math gives 1000 to 7000 in steps of 1000, since Random.Range with ints
-			// excludes 8. The -200 offset then brings this to 800..6800.
+			// excludes 8.
 			_blood=10000*randomTypeCan/10;
 		}
 
